@@ -1,0 +1,53 @@
+using ZENDADOR.Abstract.Entities;
+using ZENDADOR.Services.Services.OEE;
+
+namespace ZENDADOR.Client.Oee
+{
+    /// <summary>
+    /// Same id remapping as FactoryDivisionOee: ProdPlace_Id reads 0 and PeriodKeyId reads null,
+    /// while their values stay readable as FactoryDivisionId and DivisionType.
+    /// </summary>
+    public class FactoryDivisionOeeHistoryDetailedDto : OeeHistoryDetailedDto
+    {
+        public override int ProdPlace_Id
+        {
+            get
+            {
+                return 0;
+            }
+            set
+            {
+                prodplaceId = value;
+            }
+        }
+
+        public int FactoryDivisionId
+        {
+            get
+            {
+                return prodplaceId;
+            }
+        }
+
+        public FactoryDivision DivisionType
+        {
+            get
+            {
+                // Throws if periodKeyId has no value.
+                return (FactoryDivision)(int)periodKeyId.Value;
+            }
+        }
+
+        public override long? PeriodKeyId
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+                periodKeyId = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace ZENDADOR.Services.Articles.Filter
+{
+    public class StringFilterCriterionArticle : StringFilterCriterion<ArticleField>
+    {
+        protected override string FieldName
+        {
+            get
+            {
+                return string.Format("[{0}]",ArticleFieldsMapper.GetDBFieldName(this.By));
+            }
+        }
+    }
+}

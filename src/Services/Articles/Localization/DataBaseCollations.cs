@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ZENDADOR.Services.Articles.Localization
+{
+    public static class DataBaseCollations
+    {
+        public static List<Collation> Collations { get; set; }
+    }
+}
