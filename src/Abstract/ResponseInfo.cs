@@ -11,7 +11,7 @@ namespace ZENDADOR.Abstract
 
         public ResponseInfo() { }
 
-        public ResponseInfo(DateTime start, DateTime end, long duration, bool isSuccess, string message, bool isObsolete)
+        public ResponseInfo(DateTime start, DateTime end, long duration, bool isSuccess, string message, bool isObsolete = false)
         {
             RequestStartTime = start;
             RequestEndTime = end;

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZENDADOR.Interfaces;
-using ZENDADOR.Client.Extentions;
+using ZENDADOR.Client.Extensions;
 using ZENDADOR.Services.Services.Amount;
 using ZENDADOR.Abstract;
 using Zendador.Client.Auth;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ZENDADOR.Interfaces;
-using ZENDADOR.Client.Extentions;
+using ZENDADOR.Client.Extensions;
 using ZENDADOR.Services.Services.Amount;
 using ZENDADOR.Services.Services.AmountGoal;
 using ZENDADOR.Abstract;

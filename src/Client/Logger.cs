@@ -67,7 +67,7 @@ namespace ZENDADOR.Client
 			{
 				IsDefault = false;
 				LoggerName = loggerName;
-				logger = ReflectionManager.ExecuteReflectedMethod("log4net.LogManager", "GetLogger",
+				logger = ReflectionManager.ExecuteReflectedMethod("log4net.LogManager, log4net", "GetLogger",
 					BindingFlags.Static | BindingFlags.Public, new[] { typeof(string) }, new object[] { loggerName },
 					null);
 			}
@@ -98,7 +98,7 @@ namespace ZENDADOR.Client
 				return;
 			try
 			{
-				ReflectionManager.ExecuteReflectedMethod("ILog, log4net", "Debug",
+				ReflectionManager.ExecuteReflectedMethod("log4net.ILog, log4net", "Debug",
 					BindingFlags.InvokeMethod | BindingFlags.Instance | BindingFlags.Public, new[] { typeof(string) },
 					new object[] { message },
 					logger);

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZENDADOR.Abstract;
 using ZENDADOR.Services.Services.OverallStatistics;
-using ZENDADOR.Services.Services.TaskStatus;
 using Zendador.Client.Auth;
 
 namespace ZENDADOR.Client

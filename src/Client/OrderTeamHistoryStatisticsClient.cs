@@ -3,7 +3,6 @@ using System.Linq;
 using ZENDADOR.Abstract;
 using ZENDADOR.Abstract.Entities;
 using ZENDADOR.Services.Services.OverallStatistics;
-using ZENDADOR.Services.Services.TaskStatus;
 using Zendador.Client.Auth;
 
 namespace ZENDADOR.Client

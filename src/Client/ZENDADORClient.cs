@@ -198,7 +198,7 @@ namespace ZENDADOR.Client {
 				// the query order.
 				AddQueryStringParameters();
 				if(now.HasValue) QueryString.Add("now", now.Value.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss"));
-				QueryString.Add("cli", this.clientSessionId);
+				QueryString.Add("cli", this.ClientSessionId);
 				url = string.Format("{0}{1}", url, GetQueryString());
 				return url;
 			}

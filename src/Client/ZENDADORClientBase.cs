@@ -459,7 +459,7 @@ namespace ZENDADOR.Client
 
 			// Percent-encoded ampersands in the body are turned back into literal '&' before
 			// sending.
-			byte[] data = Encoding.UTF8.GetBytes(this.RequestBody.Replace(Uri.EscapeDataString("&"), "&"));
+			byte[] data = Encoding.UTF8.GetBytes(this.RequestBody.Replace(System.Uri.EscapeDataString("&"), "&"));
 			string ocelotAppend = this.UriTemplate;
 			// The UriTemplate assigned on the line above is overwritten; the POST URL is always
 			// BaseUrl + "/" + PostUrl.

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Globalization;
-using ZENDADOR.Abstract.Enums;
-using ZENDADOR.Abstract.Exceptions;
 
 namespace ZENDADOR.Client
 {

@@ -1,5 +1,6 @@
 using ZENDADOR.Abstract.Entities;
 using ZENDADOR.Services.Services.OEE;
+using System.Runtime.Serialization;
 
 namespace ZENDADOR.Client.Oee
 {
@@ -7,6 +8,7 @@ namespace ZENDADOR.Client.Oee
     /// Same id remapping as FactoryDivisionOee: ProdPlace_Id reads 0 and PeriodKeyId reads null,
     /// while their values stay readable as FactoryDivisionId and DivisionType.
     /// </summary>
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/ZENDADOR.Data", Name = "FactoryDivisionOeeHistoryDetailed")]
     public class FactoryDivisionOeeHistoryDetailedDto : OeeHistoryDetailedDto
     {
         public override int ProdPlace_Id

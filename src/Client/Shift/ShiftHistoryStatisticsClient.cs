@@ -62,7 +62,7 @@ namespace ZENDADOR.Client.Shift
 		/// The TimeSpan is cut to whole seconds, so 90.7 s gives "90". TotalSeconds must fit in an
 		/// int.
 		/// </summary>
-		public ShiftHistoryStatisticsClient(string baseUrl, DataFilter filter, TimeSpan groupingPeriod, int maxAge = 0,
+		public ShiftHistoryStatisticsClient(string baseUrl, DataFilter filter, ZENDADOR.Abstract.Entities.TimeSpan groupingPeriod, int maxAge = 0,
 			IEnumerable<OrderStatisticsField> awaitedFields = null, DateTime? startTimeOfFirstPeriod = null, IAuth auth = null)
 			: base(baseUrl, auth)
 		{

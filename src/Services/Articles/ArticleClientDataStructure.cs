@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using static ZENDADOR.Services.Articles.Services.Article;
+using ZENDADOR.Services.Articles.Services.Article;
 
 namespace ZENDADOR.Services.Articles
 {

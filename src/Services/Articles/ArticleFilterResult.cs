@@ -1,5 +1,3 @@
-using ZENDADOR.Abstract.Entities.Criterion;
-using ZENDADOR.Services.Util;
 using Newtonsoft.Json.Serialization;
 using System.Collections.Generic;
 

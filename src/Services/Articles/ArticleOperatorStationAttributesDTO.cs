@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using static ZENDADOR.Services.Articles.Services.Article;
+using ZENDADOR.Services.Articles.Services.Article;
 namespace ZENDADOR.Services.Articles
 {
     [DataContract]

@@ -70,7 +70,7 @@ namespace ZENDADOR.Client.Statistics.History
 		/// The TimeSpan is cut to whole seconds, so 90.7 s gives "90". TotalSeconds must fit in an
 		/// int.
 		/// </summary>
-		public TeamHistoryStatisticsClient(string baseUrl, DataFilter filter, TimeSpan groupingPeriod, int maxAge = 0,
+		public TeamHistoryStatisticsClient(string baseUrl, DataFilter filter, ZENDADOR.Abstract.Entities.TimeSpan groupingPeriod, int maxAge = 0,
 			IEnumerable<OrderStatisticsField> awaitedFields = null, DateTime? startTimeOfFirstPeriod = null, bool unitsOutsideProduction = false, 
 			IAuth auth = null)
 			: base(baseUrl, auth)

@@ -1,6 +1,4 @@
 using ZENDADOR.Abstract.Localization;
-using ZENDADOR.Data.Repositories;
-using ZENDADOR.Data.Repositories.Factories;
 using System;
 using System.Collections.Generic;
 using System.Data;

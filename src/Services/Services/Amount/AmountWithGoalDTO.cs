@@ -1,6 +1,5 @@
 using ZENDADOR.Abstract.Attributes;
 using ZENDADOR.Abstract.Entities;
-using ZENDADOR.Data;
 using System;
 using System.Runtime.Serialization;
 

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 
 using ZENDADOR.Abstract.Entities;
 using ZENDADOR.Abstract.Attributes;
-using ZENDADOR.Utils.Extensions;
 
 namespace ZENDADOR.Services.Services.OEE
 {

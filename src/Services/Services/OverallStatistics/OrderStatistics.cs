@@ -1,11 +1,7 @@
-using ZENDADOR.Data.Entity.DataTables;
 using System;
 using System.Collections.Generic;
 using ZENDADOR.Abstract.Attributes;
-using ZENDADOR.Data.Entity.Json;
-using ZENDADOR.Services.Queries;
 using ZENDADOR.Services.Services;
-using ZENDADOR.Abstract.Database;
 using System.Runtime.Serialization;
 
 namespace ZENDADOR.Services.Services.OverallStatistics {

@@ -1,6 +1,5 @@
 using ZENDADOR.Abstract.Attributes;
 using ZENDADOR.Abstract.Entities;
-using ZENDADOR.Abstract.Enums;
 using System;
 using System.Runtime.Serialization;
 
