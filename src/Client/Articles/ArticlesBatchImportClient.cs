@@ -114,7 +114,7 @@ namespace ZENDADOR.Client.Articles
         /// never "1,5". Id and DistributionFactor are never null. Every other field falls back to
         /// null.
         /// </summary>
-        private string ArticleToString(ArticleDetailedDTO article)
+        internal static string ArticleToString(ArticleDetailedDTO article)
         {
             return "{"+
                           "\"Id\":"+article.Id.ToString()+

@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+
+namespace ZENDADOR.Services.Services.OverallStatistics
+{
+    /// <summary>
+    /// Order statistics of one team.
+    /// </summary>
+    [DataContract(Name = "OrderTeamStatistics", Namespace = "http://schemas.datacontract.org/2004/07/ZENDADOR.Data")]
+    public class OrderTeamStatistics : OrderStatistics
+    {
+        protected OrderTeamStatistics() : base() { }
+
+        [DataMember(Order = 1)]
+        public int Team_Id { get; protected set; }
+
+        [DataMember(Order = 1)]
+        public string TeamName { get; protected set; }
+
+        [DataMember(Order = 1)]
+        public string TeamColor { get; protected set; }
+    }
+}
