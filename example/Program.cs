@@ -1,0 +1,37 @@
+// Asks the service a few things as a caller would and prints what comes back.
+// Usage: Example.exe <baseUrl> [identityServer clientId secret]
+using System;
+using System.Collections.Generic;
+using ZENDADOR.Client;
+using ZENDADOR.Client.Settings;
+
+namespace Example
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            if (args.Length != 1 && args.Length != 4)
+            {
+                Console.Error.WriteLine("usage: Example.exe <baseUrl> [identityServer clientId secret]");
+                Environment.Exit(2);
+            }
+            string baseUrl = args[0];
+            if (args.Length == 4)
+                ZENDADORClientBase<object>.Authenticate(args[1], args[2], args[3]);
+
+            var filter = new DataFilter(period: "Today", prodplaceIds: "1,2");
+            foreach (var oee in new OEEClient(baseUrl, filter).Get().Data)
+                Console.WriteLine($"OEE of place {oee.ProdPlace_Id}: {oee.OEE:P0} (availability {oee.Availability:P0}, performance {oee.Performance:P0}, quality {oee.Quality:P0})");
+
+            foreach (var team in new TeamInfoClient(baseUrl, filter).Get().Data)
+                Console.WriteLine($"Team of place {team.ProdPlace_Id}: {team.TeamName} ({team.TeamNumber})");
+
+            foreach (var setting in new SettingsClient(baseUrl, new List<int> { 4, 9 }).Get().Data)
+                Console.WriteLine($"Setting {setting.SubjectId} {setting.SubjectName} = {setting.Value}");
+            Console.WriteLine($"Setting 4 as a boolean: {new BooleanSettingClient(baseUrl, 4).Get().Data}");
+
+            Console.WriteLine($"Service version {new ZENDADORVersionClient(baseUrl).ZENDADORVersion}");
+        }
+    }
+}
