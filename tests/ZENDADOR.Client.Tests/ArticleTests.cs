@@ -147,3 +147,40 @@ namespace ZENDADOR.Client.Tests
         }
     }
 }
+
+namespace ZENDADOR.Client.Tests
+{
+    using System.Linq;
+    using ZENDADOR.Abstract;
+    using ZENDADOR.Services.Articles.Services;
+
+    [Collection("StandIn")]
+    public class ArticleStandInTests
+    {
+        readonly StandIn standIn;
+        public ArticleStandInTests(StandIn s) { standIn = s; }
+
+        [Fact]
+        public void ArticlesAreReadAndWritten()
+        {
+            var lastUsed = new LastUsedArticlesClient(standIn.BaseUrl, "11,12", ZENDADORPeriod.Today, null, 0).Get().Data;
+            Assert.Equal(new[] { "ART-1", "ART-2" }, lastUsed.Select(a => a.ArticleNumber));
+            Assert.Equal(new DateTime(2024, 5, 2, 14, 0, 0), lastUsed.Single(a => a.OperatorStation_Id == 12).LastUsed);
+
+            var overriden = new OverridenArticleForOsClient(standIn.BaseUrl, 10, 0).Post().Data;
+            Assert.Equal(10, overriden.OperatorStations[0].Articles[0].Id);
+
+            var set = new ArticlesUpdateClient(standIn.BaseUrl, ArticleBodyTests.Article()).Post().Data;
+            Assert.Equal(new object[] { 1, 21, "ART-1" }, new object[] { set.RowsAffected, set.Article.Id, set.Article.Number });
+            Assert.Equal(1, new ArticleDeleteClient(standIn.BaseUrl, 21).Post().Data.RowsAffected);
+
+            var attributes = new[] { new ArticleOperatorStationAttributesDTO { Article_Id = 21, OperatorStation_Id = 11, Notes = "moved" } };
+            var reconnect = new ArticleReconnectClient(standIn.BaseUrl, 21, attributes).Post().Data;
+            Assert.Equal(new object[] { 21, 11, "moved" }, new object[] { reconnect.ArticleId, reconnect.Attributes[0].OperatorStation_Id, reconnect.Attributes[0].Notes });
+
+            var imported = new ArticlesBatchImportClient(standIn.BaseUrl, new List<ArticleDetailedDTO> { ArticleBodyTests.Article(), new ArticleDetailedDTO { Id = 22 } }).Post().Data;
+            Assert.Equal(2, imported.Count);
+            Assert.All(imported, r => Assert.Equal(SuccessState.Success, r.ArticleSuccess));
+        }
+    }
+}

@@ -83,3 +83,73 @@ namespace ZENDADOR.Client.Tests
         }
     }
 }
+
+namespace ZENDADOR.Client.Tests
+{
+    using ZENDADOR.Abstract;
+    using ZENDADOR.Client.Article;
+
+    [Collection("StandIn")]
+    public class OrderStatisticsStandInTests
+    {
+        readonly StandIn standIn;
+        public OrderStatisticsStandInTests(StandIn s) { standIn = s; }
+
+        [Fact]
+        public void OrderStatisticsOfThePlacesAsked()
+        {
+            var order = Assert.Single(new OrderStatisticsClient(standIn.BaseUrl, "2", ZENDADORPeriod.Today).Get().Data);
+            Assert.Equal(new object[] { 2, "ORD-2", 102, 0.8, false, true, 31.0 },
+                new object[] { order.ProdPlace_Id, order.OrderNumber, order.Order_Id, order.OEE, order.Completed, order.Active, order.RiggTime });
+            Assert.Equal(new DateTime(2024, 5, 2, 6, 0, 0), order.OrderStartTime);
+            Assert.Equal(new DateTime(2024, 5, 2, 15, 0, 0), order.Updated);
+            Assert.Equal("cs1-2", Assert.Single(order.CsFields).Value);
+
+            var history = Assert.Single(new OrderHistoryStatisticsClient(standIn.BaseUrl, new DataFilter("Today", "1"), 3600).Get().Data);
+            Assert.Equal(new object[] { 1, 3600, "ART-1", new DateTime(2024, 5, 1, 6, 0, 0), new DateTime(2024, 5, 1, 7, 0, 0) },
+                new object[] { history.ProdPlace_Id, history.ScheduledTime, history.ArticleNumber, history.PeriodStartTime, history.PeriodEndTime });
+        }
+
+        [Fact]
+        public void TeamStatisticsOfThePlacesAsked()
+        {
+            var team = Assert.Single(new OrderTeamStatisticsClient(standIn.BaseUrl, "1", "Today").Get().Data);
+            Assert.Equal(new object[] { 1, 31, "Team 1", "ORD-1", 300 }, new object[] { team.ProdPlace_Id, team.Team_Id, team.TeamName, team.OrderNumber, team.ChangeOverTimeSec });
+
+            var teamHistory = Assert.Single(new OrderTeamHistoryStatisticsClient(standIn.BaseUrl, "2", ZENDADORPeriod.Today, 3600).Get().Data);
+            Assert.Equal(new object[] { 2, "#002", new DateTime(2024, 5, 2, 7, 0, 0) }, new object[] { teamHistory.ProdPlace_Id, teamHistory.TeamColor, teamHistory.PeriodEndTime });
+
+            var teams = new TeamHistoryStatisticsClient(standIn.BaseUrl, "1,2", "Today", 3600, 0).Get().Data;
+            Assert.Equal(new[] { 31, 32 }, teams.Select(t => t.Team_Id).OrderBy(i => i));
+            Assert.Equal(9000, teams.Sum(t => t.ProdTime));
+        }
+
+        [Fact]
+        public void ArticleStatisticsOfThePlacesAsked()
+        {
+            var article = Assert.Single(new ArticleTeamStatisticsClient(standIn.BaseUrl, "2", "Today", 0).Get().Data);
+            Assert.Equal(new object[] { 2, 22, "ART-2", "Team 2", 200.0 }, new object[] { article.ProdPlace_Id, article.Article_Id, article.ArticleNumber, article.TeamName, article.TotalProducedAmount });
+
+            var history = Assert.Single(new ArticleTeamHistoryStatisticsClient(standIn.BaseUrl, new DataFilter("Today", "1"), 3600).Get().Data);
+            Assert.Equal(new object[] { 1, "ART-1", new DateTime(2024, 5, 1, 6, 0, 0), new DateTime(2024, 5, 1, 14, 0, 0) },
+                new object[] { history.ProdPlace_Id, history.ArticleNumber, history.PeriodStartTime, history.OrderEndTime });
+        }
+
+        [Fact]
+        public void ShiftHistoryStatisticsOfThePlacesAsked()
+        {
+            var shift = Assert.Single(new ShiftHistoryStatisticsClient(standIn.BaseUrl, "2", ZENDADORPeriod.Today, 3600, 0).Get().Data);
+            Assert.Equal(new object[] { 2, 42, 32, 0.8, new DateTime(2024, 5, 2, 14, 0, 0) },
+                new object[] { shift.ProdPlace_Id, shift.Shift_Id, shift.Team_Id, shift.OEE, shift.ShiftEndTime });
+        }
+
+        [Fact]
+        public void ProductChangeoversPerStation()
+        {
+            var changeovers = new ProductChangeoverClient(standIn.BaseUrl, new DataFilter("Today", operatorStationIds: "11,12")).Get().Data;
+            Assert.Equal(2100, changeovers.Sum(c => c.ChangeOverTime));
+            Assert.Equal(5, changeovers.Sum(c => c.Count));
+            Assert.Equal("ART-2", changeovers.Single(c => c.OperatorStation_Id == 11).ToArticleNumber);
+        }
+    }
+}
