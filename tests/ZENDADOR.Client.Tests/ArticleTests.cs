@@ -1,16 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using ZENDADOR.Abstract;
 using ZENDADOR.Client.Articles;
 using ZENDADOR.Services.Articles;
 using ZENDADOR.Services.Articles.Filter;
 using ZENDADOR.Services.Articles.FilterRaw;
+using ZENDADOR.Services.Articles.Services;
 
 namespace ZENDADOR.Client.Tests
 {
@@ -146,13 +149,6 @@ namespace ZENDADOR.Client.Tests
             Assert.Equal("[notActive] = 1", new BooleanFilterCriterionArticle { By = ArticleField.notActive, Condition = BooleanFilterMethod.IsTrue }.SQL());
         }
     }
-}
-
-namespace ZENDADOR.Client.Tests
-{
-    using System.Linq;
-    using ZENDADOR.Abstract;
-    using ZENDADOR.Services.Articles.Services;
 
     [Collection("StandIn")]
     public class ArticleStandInTests

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
+using ZENDADOR.Abstract;
 using ZENDADOR.Abstract.Entities;
+using ZENDADOR.Client.Article;
 using ZENDADOR.Client.Shift;
 using ZENDADOR.Client.Statistics.History;
 using ZENDADOR.Services.Services.OverallStatistics;
@@ -82,12 +84,6 @@ namespace ZENDADOR.Client.Tests
                 new ArticleTeamHistoryStatisticsClient(Url, new DataFilter("Today", "1"), ZENDADOR.Abstract.Entities.TimeSpan.FromSeconds(3600), 0).URL);
         }
     }
-}
-
-namespace ZENDADOR.Client.Tests
-{
-    using ZENDADOR.Abstract;
-    using ZENDADOR.Client.Article;
 
     [Collection("StandIn")]
     public class OrderStatisticsStandInTests
