@@ -27,6 +27,12 @@ namespace Example
             foreach (var team in new TeamInfoClient(baseUrl, filter).Get().Data)
                 Console.WriteLine($"Team of place {team.ProdPlace_Id}: {team.TeamName} ({team.TeamNumber})");
 
+            var amount = new AmountClient(baseUrl, filter, group: true).Get().Data[0];
+            Console.WriteLine($"Amount of places {filter.ProdPlaceIds}: {amount.TotalProducedAmount} {amount.Units} ({amount.ApprovedAmount} approved, {amount.ScrappedAmount} scrapped)");
+
+            foreach (var site in new FactoryStructureClient(baseUrl).Get().Data)
+                Console.WriteLine($"Site {site.Site_Id} {site.Name}: {site.Departments.Count} department(s)");
+
             foreach (var setting in new SettingsClient(baseUrl, new List<int> { 4, 9 }).Get().Data)
                 Console.WriteLine($"Setting {setting.SubjectId} {setting.SubjectName} = {setting.Value}");
             Console.WriteLine($"Setting 4 as a boolean: {new BooleanSettingClient(baseUrl, 4).Get().Data}");
