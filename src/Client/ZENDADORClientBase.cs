@@ -489,6 +489,7 @@ namespace ZENDADOR.Client
 			// Read as UTF-8 text, unlike the GET path, which deserializes from UTF-16 bytes of the
 			// converted string.
 			string str_result = new StreamReader(res.GetResponseStream()).ReadToEnd();
+			res.Close();
 			MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(str_result));
 			DataContractJsonSerializer obj = new DataContractJsonSerializer(typeof(ServiceResponse<T>));
 			ServiceResponse<T> oResp = (ServiceResponse<T>)obj.ReadObject(ms);
