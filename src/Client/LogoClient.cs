@@ -21,7 +21,7 @@ namespace ZENDADOR.Client
 		public override ServiceResponse<Stream> Get()
 		{
 			// The bearer token is read from auth storage, so authentication has to finish before
-			// the header is built.
+			// the header is built; it is sent only when a token is stored.
 			if (!isAuthenticated())
 			{
 				authenticate(URL);
@@ -32,7 +32,8 @@ namespace ZENDADOR.Client
 				{
 					webClient.Proxy = new WebProxy();
 					webClient.Headers.Add("Accept", "application/json");
-					webClient.Headers.Add("Authorization", $"Bearer {auth.Storage.AccessToken}");
+					if (isAuthenticated())
+						webClient.Headers.Add("Authorization", $"Bearer {auth.Storage.AccessToken}");
 					// The logo bytes are copied into a MemoryStream, so the stream is still
 					// readable after the WebClient is disposed; the timing fields are fixed
 					// placeholders.
@@ -45,13 +46,19 @@ namespace ZENDADOR.Client
 		}
 
 		/// <summary>
-		/// No Authorization header is added here, unlike the synchronous Get.
+		/// Signs in and sends the token as the synchronous Get does.
 		/// </summary>
 		public override void GetAsync()
 		{	
+			if (!isAuthenticated())
+			{
+				authenticate(URL);
+			}
 			using (WebClient webClient = new WebClient())
 			{
 				webClient.Headers.Add("Accept", "application/json");
+				if (isAuthenticated())
+					webClient.Headers.Add("Authorization", $"Bearer {auth.Storage.AccessToken}");
 				webClient.Proxy = new WebProxy();
 				var uri = new Uri(URL);
 				webClient.DownloadDataCompleted += OnGetCompleted;

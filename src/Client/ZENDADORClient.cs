@@ -21,7 +21,7 @@ namespace ZENDADOR.Client {
 	public abstract class ZENDADORClient {
 		protected static string AppIdentityServer;
 		protected static ICredentials AppCredentials;
-		protected static ITokenStorage AppTokenStorage;
+		protected internal static ITokenStorage AppTokenStorage;
 
 		protected readonly ILogger Logger;
 
@@ -197,7 +197,7 @@ namespace ZENDADOR.Client {
 				// The subclass hook runs after opt and culture and before now and cli, which fixes
 				// the query order.
 				AddQueryStringParameters();
-				if(now.HasValue) QueryString.Add("now", now.Value.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss"));
+				if(now.HasValue) QueryString.Add("now", now.Value.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
 				QueryString.Add("cli", this.ClientSessionId);
 				url = string.Format("{0}{1}", url, GetQueryString());
 				return url;

@@ -417,7 +417,7 @@ namespace ZENDADOR.Client
 					return null;
 				ZENDADORException ex = new ZENDADORException(exc)
 				{
-					URL = String.Format("{0}{1}", BaseUrl, PostUrl),
+					URL = String.Format("{0}/{1}", BaseUrl, PostUrl),
 					Input = ParametersSafe,
 					ServiceType = this.GetType(),
 					ServiceResponseRaw = ServiceResponseRaw,
@@ -477,14 +477,14 @@ namespace ZENDADOR.Client
 			newStream.Close();
 
 			/* Convert from JSon string into typed ServiceResponse */
-			HttpWebResponse res = (HttpWebResponse)httpReq.GetResponse();
-			// GetResponse throws a WebException for a 401, so this branch runs only if a 401
-			// arrives without an exception. A 401 thrown that way reaches Post's catch and does
-			// not reset the token here.
-			if(res.StatusCode == HttpStatusCode.Unauthorized)
+			HttpWebResponse res;
+			// GetResponse throws a WebException for a 401: the token is reset and the call fails.
+			try { res = (HttpWebResponse)httpReq.GetResponse(); }
+			catch (WebException exc) when ((exc.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.Unauthorized)
 			{
 				this.Logger.Error("Post request failed with 401, resetting token");
-				auth.Storage.Set(string.Empty, string.Empty);
+				auth?.Storage.Set(string.Empty, string.Empty);
+				throw;
 			}
 			// Read as UTF-8 text, unlike the GET path, which deserializes from UTF-16 bytes of the
 			// converted string.
@@ -519,15 +519,12 @@ namespace ZENDADOR.Client
 				}
 				catch (Exception exc)
 				{
-					if (exc is WebException)
+					// e.Result wraps the download's WebException; e.Error holds it, without a
+					// Response when the connection failed.
+					if ((e.Error as WebException)?.Response is HttpWebResponse response && response.StatusCode == HttpStatusCode.Unauthorized)
 					{
-						// Assumes the WebException carries an HttpWebResponse; a connection
-						// failure leaves Response null and this cast throws inside the handler.
-						if (((HttpWebResponse)((WebException)exc).Response).StatusCode == HttpStatusCode.Unauthorized)
-						{
-							this.Logger.Error("Get request failed with 401, resetting token");
-							auth.Storage.Set(string.Empty, string.Empty);
-						}
+						this.Logger.Error("Get request failed with 401, resetting token");
+						auth?.Storage.Set(string.Empty, string.Empty);
 					}
 					// Subscribers get null args on failure and must check the exception argument
 					// first.
@@ -574,7 +571,7 @@ namespace ZENDADOR.Client
 						if (((HttpWebResponse)((WebException)exc).Response).StatusCode == HttpStatusCode.Unauthorized)
 						{
 							this.Logger.Error("Get request failed with 401, resetting token");
-							auth.Storage.Set(string.Empty, string.Empty);
+							auth?.Storage.Set(string.Empty, string.Empty);
 						}
 					}
 					throw exc;
@@ -626,7 +623,7 @@ namespace ZENDADOR.Client
 						this.Logger.Error(String.Format("[38229] UTC: {0} (GET) 401 response received for url: {1}. Resetting token. Exception: {2}", DateTime.UtcNow, URL, exc));
 						// Clearing the token forces a new authentication on the next Get, because
 						// isAuthenticated treats an empty token as missing.
-						auth.Storage.Set(string.Empty, string.Empty);
+						auth?.Storage.Set(string.Empty, string.Empty);
 					}
 					else
 					{
@@ -661,8 +658,8 @@ namespace ZENDADOR.Client
 				// is why remove throws.
 				GetCompleted += delegate (object sender, GetCompletedEventArgs<ServiceResponse<T>> args, Exception exception)
 				{
-					// args is null on failure, so args.Result throws here for a failed download.
-					value(sender, new GetCompletedEventArgs<Response>(args.Result), exception); ;
+					// args is null on failure, and stays null for this subscriber too.
+					value(sender, args == null ? null : new GetCompletedEventArgs<Response>(args.Result), exception); ;
 				};
 			}
 			remove

@@ -37,7 +37,7 @@ namespace ZENDADOR.Client
 
         public static string Range(DateTime? from, DateTime? to)
         {
-            return $"range|{(from.HasValue ? from.Value.ToString(@"yyyy-MM-ddTHH\:mm\:ss.000Z") : "0")}|{(to.HasValue ? to.Value.ToString(@"yyyy-MM-ddTHH\:mm\:ss.000Z") : "0")}";
+            return $"range|{(from.HasValue ? from.Value.ToString(@"yyyy-MM-ddTHH\:mm\:ss.000Z", System.Globalization.CultureInfo.InvariantCulture) : "0")}|{(to.HasValue ? to.Value.ToString(@"yyyy-MM-ddTHH\:mm\:ss.000Z", System.Globalization.CultureInfo.InvariantCulture) : "0")}";
         }
 
         public static string Duration(ZENDADORPeriodTimeUnit timeUnit, int n)

@@ -167,7 +167,7 @@ namespace ZENDADOR.Client.Tests
             Assert.Equal(10, overriden.OperatorStations[0].Articles[0].Id);
 
             var set = new ArticlesUpdateClient(standIn.BaseUrl, ArticleBodyTests.Article()).Post().Data;
-            Assert.Equal(new object[] { 1, 21, "ART-1" }, new object[] { set.RowsAffected, set.Article.Id, set.Article.Number });
+            Assert.Equal(new object[] { 1, 21, "ART \"1\"" }, new object[] { set.RowsAffected, set.Article.Id, set.Article.Number });
             Assert.Equal(1, new ArticleDeleteClient(standIn.BaseUrl, 21).Post().Data.RowsAffected);
 
             var attributes = new[] { new ArticleOperatorStationAttributesDTO { Article_Id = 21, OperatorStation_Id = 11, Notes = "moved" } };
@@ -177,6 +177,7 @@ namespace ZENDADOR.Client.Tests
             var imported = new ArticlesBatchImportClient(standIn.BaseUrl, new List<ArticleDetailedDTO> { ArticleBodyTests.Article(), new ArticleDetailedDTO { Id = 22 } }).Post().Data;
             Assert.Equal(2, imported.Count);
             Assert.All(imported, r => Assert.Equal(SuccessState.Success, r.ArticleSuccess));
+            Assert.Equal(new[] { 21, 22 }, imported.Select(r => r.Article.Id));
         }
     }
 }
