@@ -175,12 +175,15 @@ namespace ZendadorService
                 var result = entry.DeepClone();
                 var sent = (posted as JObject)?["data"];
                 // A reply with an Article member carries the article posted under data, one row for each.
-                if (Writes.Contains(op) && result is JArray list && list.FirstOrDefault() is JObject first && first.ContainsKey("Article") && sent is JArray many)
-                    result = new JArray(many.Select(a => { var row = first.DeepClone(); row["Article"] = a.DeepClone(); return row; }));
-                else if (Writes.Contains(op) && result is JObject one && one.ContainsKey("Article") && sent is JObject)
-                    one["Article"] = sent.DeepClone();
-                else if (Writes.Contains(op) && posted != null)
-                    Overlay(result, sent ?? posted);
+                if (Writes.Contains(op) && posted != null)
+                {
+                    if (result is JArray list && list.FirstOrDefault() is JObject first && first.ContainsKey("Article") && sent is JArray many)
+                        result = new JArray(many.Select(a => { var row = first.DeepClone(); row["Article"] = a.DeepClone(); return row; }));
+                    else if (result is JObject one && one.ContainsKey("Article") && sent is JObject)
+                        one["Article"] = sent.DeepClone();
+                    else
+                        Overlay(result, sent ?? posted);
+                }
                 if (result is JArray rows)
                 {
                     Filter(rows, "ProdPlace_Id", Places(values));

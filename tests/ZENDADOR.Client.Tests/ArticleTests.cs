@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using Newtonsoft.Json.Linq;
@@ -39,11 +37,7 @@ namespace ZENDADOR.Client.Tests
         // on the port.
         static JObject PostedBody(Func<string, ZENDADORClient> client, Action<ZENDADORClient> post)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var ex = Assert.Throws<ZENDADORException>(() => post(client("http://127.0.0.1:" + port + "/")));
+            var ex = Assert.Throws<ZENDADORException>(() => post(client("http://127.0.0.1:" + StandIn.FreePort() + "/")));
             return JObject.Parse(ex.Body);
         }
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 using ZENDADOR.Abstract;
@@ -64,11 +62,7 @@ namespace ZENDADOR.Client.Tests
         [Fact]
         public void AFailedGetAsyncReachesAnIASLClientSubscriber()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            IASLClient client = new TeamInfoClient("http://127.0.0.1:" + port + "/", "1", 0);
+            IASLClient client = new TeamInfoClient("http://127.0.0.1:" + StandIn.FreePort() + "/", "1", 0);
             GetCompletedEventArgs<Response> args = null;
             Exception error = null;
             var done = new ManualResetEventSlim();

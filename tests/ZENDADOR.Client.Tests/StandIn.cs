@@ -29,13 +29,21 @@ namespace ZENDADOR.Client.Tests
         /// </summary>
         internal StandIn(string clientId, string secret)
         {
+            IdentityServer = "http://127.0.0.1:" + FreePort();
+            BaseUrl = IdentityServer + "/";
+            service = new StandInService(BaseUrl, clientId, secret);
+        }
+
+        /// <summary>
+        /// A loopback port that nothing listens on.
+        /// </summary>
+        internal static int FreePort()
+        {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            IdentityServer = "http://127.0.0.1:" + port;
-            BaseUrl = IdentityServer + "/";
-            service = new StandInService(BaseUrl, clientId, secret);
+            return port;
         }
 
         public string BaseUrl { get; }
