@@ -34,7 +34,7 @@ public class UserCheckClient : ZENDADORClientBase<List<UserCheckDTO>>
         get
         {
             return "{" +
-                    "\"username\":\"" + username  + "\"," +
+                    "\"username\":" + JsonConvert.ToString(username) + "," +
                     "\"password\":\"" + password + "\"," +
                     "\"format\":\"json\"" + "}";
 
@@ -81,7 +81,7 @@ public class UserPasswordChangeClient : ZENDADORClientBase<List<UserPasswordChan
         get
         {
             return "{" +
-                    "\"username\":\"" + username  + "\"," +
+                    "\"username\":" + JsonConvert.ToString(username) + "," +
                     "\"oldPassword\":\"" + oldPassword + "\"," +
                     "\"newPassword\":\"" + newPassword + "\"," +
                     "\"format\":\"json\"" + "}";
@@ -115,7 +115,7 @@ public class UserPermissionsClient : ZENDADORClientBase<List<UserPermissionsDTO>
         else if (!passwordEncodingRequired)
             this.password = password;
         else
-            this.password = ZENDADORSecurity.GetPasswordHash(username, password);
+            this.password = ZENDADORSecurity.GetPasswordHash(username, String.IsNullOrEmpty(password) ? "[$EMPTY_STRING]" : password);
 
         Parameters.Add("username", username);
         Parameters.Add("password", this.password);
@@ -129,7 +129,7 @@ public class UserPermissionsClient : ZENDADORClientBase<List<UserPermissionsDTO>
         {
 
             return "{" +
-                    "\"username\":\"" + username  + "\"," +
+                    "\"username\":" + JsonConvert.ToString(username) + "," +
                     "\"password\":\"" + password + "\"," +
                     "\"format\":\"json\"" + "}";
 

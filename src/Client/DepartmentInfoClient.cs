@@ -7,6 +7,8 @@ namespace ZENDADOR.Client
 {
     public class DepartmentInfoClient : ZENDADORClientBase<List<DepartmentInfoDTO>>
     {
+        private readonly bool group;
+
         protected DepartmentInfoClient() { }
         
         public DepartmentInfoClient(String baseUrl, DataFilter filter, Int32 maxAge = 0, Boolean group = false, IAuth auth = null)
@@ -18,11 +20,20 @@ namespace ZENDADOR.Client
             Parameters.Add("prodplaceIds", prodplaceIds);
             Parameters.Add("format", "JSON");
             Parameters.Add("maxAge", maxAge.ToString());
+            this.group = group;
         }
 
         protected override String UriTemplate
         {
             get { return "/DepartmentInfo_Get/{prodplaceIds}/{format}/{maxAge}"; }
         }        
+
+        protected override void AddQueryStringParameters()
+        {
+            if (group)
+            {
+                QueryString.Add("group", "1");
+            }
+        }
     }
 }

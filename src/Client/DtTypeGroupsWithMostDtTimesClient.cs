@@ -36,6 +36,7 @@ namespace ZENDADOR.Client
 		/// </summary>
 		public override void GetAsync()
 		{
+			client.GetCompleted -= client_GetCompleted;
 			client.GetCompleted += client_GetCompleted;
 			client.CultureName = CultureName;
 			client.GetAsync();
@@ -74,14 +75,14 @@ namespace ZENDADOR.Client
 		{
 			try
 			{
-				// Mapping errors are passed to the completion handlers as the exception argument
-				// rather than thrown on the callback thread.
+				// The wrapped request's error, or else a mapping error, is passed to the completion
+				// handlers as the exception argument rather than thrown on the callback thread.
 				ThrowGetCompletedWhenNotNull(sender,
 					new GetCompletedEventArgs<ServiceResponse<List<DtTypeGroupDto>>>(Map(e.Result)), null);
 			}
 			catch (System.Exception ex)
 			{
-				ThrowGetCompletedWhenNotNull(sender, null, ex);
+				ThrowGetCompletedWhenNotNull(sender, null, requestException ?? ex);
 			}
 		}
 	}

@@ -154,7 +154,7 @@ namespace ZENDADOR.Client {
 				var parameters = new List<string>();
 				foreach(var parameter in Parameters) {
 					// The key "lifeTime" is sent as "maxAge" in the body.
-					parameters.Add(string.Format("\"{0}\":\"{1}\"", parameter.Key == "lifeTime" ? "maxAge" : parameter.Key, parameter.Value));
+					parameters.Add(string.Format("\"{0}\":{1}", parameter.Key == "lifeTime" ? "maxAge" : parameter.Key, Newtonsoft.Json.JsonConvert.ToString(parameter.Value)));
 				}
 				if(QueryString != null) {
 					foreach(var qsKey in QueryString.Keys) {
@@ -162,7 +162,7 @@ namespace ZENDADOR.Client {
 						// values that already appear in the body above, so they are skipped. The
 						// names are compared ignoring case.
 						if(!Parameters.Keys.ToList().Exists(x => $"_{x.ToLower()}" == qsKey.ToString().ToLower())) {
-							parameters.Add(string.Format(@"""{0}"":""{1}""", qsKey, QueryString[qsKey.ToString()]));
+							parameters.Add(string.Format(@"""{0}"":{1}", qsKey, Newtonsoft.Json.JsonConvert.ToString(QueryString[qsKey.ToString()])));
 						}
 					}
 				}
@@ -352,7 +352,7 @@ namespace ZENDADOR.Client {
 			if(serviceResponse.Data == null)
 				return false;
 
-			var userCheckData = serviceResponse.Data[0];
+			var userCheckData = serviceResponse.Data.FirstOrDefault();
 			if(userCheckData == null)
 				return false;
 

@@ -124,7 +124,7 @@ namespace ZENDADOR.Client
 					if (nullableType.IsGenericType) //generic Nullable<List<T>> like scenario
 					{
 						Type nullableSubType = nullableType.GetGenericArguments()[0];						
-						return nullableSubType.GetGenericArguments()[0]; ;
+						return nullableSubType;
 					}
 					else
 					{
@@ -234,10 +234,9 @@ namespace ZENDADOR.Client
 			{
 				System.String TokenEndPoint = tokenEndpoint;
 
-				// Values are concatenated without URL-encoding, so an id, secret or scope
-				// containing '&', '=' or '+' changes the form body.
-				System.String postBody = "grant_type=client_credentials&client_id=" + tokenAuth.Credentials.Id +
-				"&client_secret=" + tokenAuth.Credentials.Secret + "&scope=" + tokenAuth.Credentials.Scope;
+				// Values are URL-encoded, so an id, secret or scope may hold '&', '=' or '+'.
+				System.String postBody = "grant_type=client_credentials&client_id=" + WebUtility.UrlEncode(tokenAuth.Credentials.Id) +
+				"&client_secret=" + WebUtility.UrlEncode(tokenAuth.Credentials.Secret) + "&scope=" + WebUtility.UrlEncode(tokenAuth.Credentials.Scope);
 
 				System.Net.Http.StringContent stringContent = new System.Net.Http.StringContent(postBody.ToString(),
 					System.Text.Encoding.UTF8, "application/x-www-form-urlencoded");

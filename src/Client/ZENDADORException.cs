@@ -133,9 +133,10 @@ namespace ZENDADOR.Client
 
                                      string.IsNullOrEmpty(this.ZENDADORClientVersion) ? nc : this.ZENDADORClientVersion,
 
-                                     (this.InnerException == null || string.IsNullOrEmpty(this.InnerException.StackTrace)) ? nc : this.StackTrace,
+                                     // The inner trace is where a wrapped error was thrown; this one is empty until thrown.
+                                     string.IsNullOrEmpty(this.InnerException?.StackTrace ?? this.StackTrace) ? nc : (this.InnerException?.StackTrace ?? this.StackTrace),
 
-                                     (this.InnerException == null || string.IsNullOrEmpty(this.InnerException.Message)) ? nc : this.Message,
+                                     string.IsNullOrEmpty(this.Message) ? nc : this.Message,
 
                                      (string.IsNullOrEmpty(this.URL)) ? nc : this.URL,
 

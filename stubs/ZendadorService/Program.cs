@@ -132,7 +132,7 @@ namespace ZendadorService
                 if (string.Join("/", path) == "connect/token")
                 {
                     var form = body.Split('&').Select(p => p.Split(new[] { '=' }, 2)).Where(p => p.Length == 2)
-                        .GroupBy(p => p[0]).ToDictionary(g => g.Key, g => Uri.UnescapeDataString(g.First()[1]));
+                        .GroupBy(p => p[0]).ToDictionary(g => g.Key, g => WebUtility.UrlDecode(g.First()[1]));
                     bool ok = clientId == null || (form.TryGetValue("client_id", out var id) && id == clientId
                         && form.TryGetValue("client_secret", out var s) && s == secret);
                     if (ok) Reply(context, 200, "{\"access_token\":\"" + token + "\",\"token_type\":\"Bearer\",\"expires_in\":3600}");

@@ -74,6 +74,7 @@ namespace ZENDADOR.Client.Tests
             Assert.Equal(new float?[] { 90f, 100f }, rows.Select(r => r.Availability));
             Assert.Equal(900, rows[0].ChangeOver);
             Assert.Equal(120.5f, rows[0].MCBF);
+            Assert.Equal(new[] { 1, 2, 3 }, new MeanTimeClient(standIn.BaseUrl).Get().Data.Select(r => r.ProdPlace_Id));
         }
 
         [Fact]

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Text;
+using System.Xml;
+using System.Xml.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using ZENDADOR.Abstract;
@@ -21,6 +23,7 @@ namespace ZENDADOR.Client.Tests
         {
             Id = 21,
             Number = "ART \"1\"",
+            Description = "first\nsecond\rthird",
             Notes = "line1\r\nline2\tend",
             GoalCycleTime = ZENDADOR.Abstract.Entities.TimeSpan.FromSeconds(90),
             notActive = false,
@@ -34,10 +37,11 @@ namespace ZENDADOR.Client.Tests
         };
 
         // A caller sees the body a POST carried in the exception of a failed call; nothing listens
-        // on the port.
+        // on the port. The body must pass the strict JSON reader of System.Runtime.Serialization.
         static JObject PostedBody(Func<string, ZENDADORClient> client, Action<ZENDADORClient> post)
         {
             var ex = Assert.Throws<ZENDADORException>(() => post(client("http://127.0.0.1:" + StandIn.FreePort() + "/")));
+            XElement.Load(JsonReaderWriterFactory.CreateJsonReader(Encoding.UTF8.GetBytes(ex.Body), XmlDictionaryReaderQuotas.Max));
             return JObject.Parse(ex.Body);
         }
 
@@ -49,6 +53,7 @@ namespace ZENDADOR.Client.Tests
             Assert.Equal(21, (int)article["Id"]);
             Assert.Equal("ART \"1\"", (string)article["Number"]);
             Assert.Equal("line1\r\nline2 end", (string)article["Notes"]);
+            Assert.Equal("first\nsecond\rthird", (string)article["Description"]);
             Assert.Equal(90000, (long)article["GoalCycleTime"]["Milliseconds"]);
             Assert.Equal(JTokenType.Null, article["ChangeoverTime"].Type);
             Assert.False((bool)article["notActive"]);
@@ -88,6 +93,8 @@ namespace ZENDADOR.Client.Tests
                 new NumberFilterCriterionArticle { By = ArticleField.MaterialCostPerUnit, Condition = NumberFilterMethod.GreaterEq, Value = 2.50m },
                 new StringFilterCriterionArticle { By = ArticleField.Number, Condition = StringFilterMethod.Starts, Value = "ART", Culture = "de-DE" },
                 new BooleanFilterCriterionArticle { By = ArticleField.notActive, Condition = BooleanFilterMethod.IsFalse },
+                new StringFilterCriterionArticle { By = ArticleField.Description, Condition = StringFilterMethod.NilOrEmpty },
+                new StringFilterCriterionArticle { By = ArticleField.Description, Condition = StringFilterMethod.Contains, Value = "1/2\" pipe" },
             };
             foreach (var criterion in criteria)
             {

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using ZENDADOR.Abstract;
 using ZENDADOR.Client.ParameterBuilders;
@@ -52,7 +54,8 @@ namespace ZENDADOR.Client.Tests
         [InlineData("range|yesterday|0")]
         public void PeriodRangeRejectsOtherText(string text)
         {
-            Assert.Throws<ZENDADORException>(() => new ZENDADORPeriodRange(text).From);
+            var ex = Assert.Throws<ZENDADORException>(() => new ZENDADORPeriodRange(text).From);
+            Assert.Contains("Message:                    " + ex.Message, ex.ToString());
         }
     }
 
@@ -90,7 +93,9 @@ namespace ZENDADOR.Client.Tests
             Assert.Contains("/UserCheck_Get/Admin/14D0BF703BBF1F6BBE5FE54BBBFF0BDD/JSON?", new UserCheckClient(ClosedPort, "Admin", "secret").URL);
             Assert.Contains("/UserCheck_Get/Admin/" + Hash("admin[$EMPTY_STRING]") + "/", new UserCheckClient(ClosedPort, "Admin", "").URL);
             Assert.Contains("/UserPassword_Set/Admin/" + Hash("adminold") + "/" + Hash("admin[$EMPTY_STRING]") + "/", new UserPasswordChangeClient(ClosedPort, "Admin", "old", null).URL);
-            Assert.Contains("/UserPermission_Get/Admin/" + Hash("admin") + "/", new UserPermissionsClient(ClosedPort, "Admin", "").URL);
+            Assert.Contains("/UserPermission_Get/Admin/" + Hash("admin[$EMPTY_STRING]") + "/", new UserPermissionsClient(ClosedPort, "Admin", "").URL);
+            var body = Assert.Throws<ZENDADORException>(() => new UserCheckClient(ClosedPort, @"PLANT\jane", "x").Get()).Body;
+            Assert.Equal(@"PLANT\jane", (string)JObject.Parse(body)["username"]);
         }
 
         [Fact]
@@ -119,7 +124,16 @@ namespace ZENDADOR.Client.Tests
 
             var sent = Assert.Throws<ZENDADORException>(() => new QualityClient(ClosedPort, "1", ZENDADORPeriod.All).Get());
             Assert.Contains("/Quality_Get/1/All/JSON/0", sent.URL);
+            Assert.Contains("MakeGETRequest", sent.ToString());
             Assert.Throws<ZENDADORException>(() => new OperatorStationInfoClient(ClosedPort, "", 0).Get());
+            Assert.Equal("EmptyResponse", new NestedOee(ClosedPort).Get().ResponseInfo.Message);
+        }
+
+        class NestedOee : ZENDADORClientBase<List<List<ZENDADOR.Services.Services.OEE.OEEDTO>>>
+        {
+            public NestedOee(string baseUrl) : base(baseUrl) { Parameters.Add("prodplaceIds", ""); }
+
+            protected override string UriTemplate => "/OEE_Get/{prodplaceIds}";
         }
 
         [Fact]

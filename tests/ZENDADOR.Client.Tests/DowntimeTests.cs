@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using ZENDADOR.Abstract;
 using ZENDADOR.Abstract.Entities;
@@ -28,6 +30,11 @@ namespace ZENDADOR.Client.Tests
 
             var division = new DowntimeOccasionDetailedClient(ClosedPort, new DataFilter("Today", "1,2"), division: FactoryDivision.OperatorStation).URL;
             Assert.Matches("/DTODetailed_Get/1,2/Cross\\|Period=Today%26Prodplaces=1,2/JSON/0\\?skipOrderInfo=1&group=1&grouptype=1&cli=", division);
+
+            var quoted = new DTODetailedFilterBuilder(null, null, null, null, false, null, null, 0, null, "Pipe 1/2\" <10 bar", @"Hall\Line 2", null, null, null, null);
+            var body = Assert.Throws<ZENDADORException>(() => new DowntimeOccasionDetailedClient(ClosedPort, "1", ZENDADORPeriod.Today, 0, quoted).Get()).Body;
+            var cs = XElement.Parse((string)JObject.Parse(body)["filter"]).Elements("param").Where(p => ((string)p.Element("name")).StartsWith("CS"));
+            Assert.Equal(new[] { "Pipe 1/2\" <10 bar", @"Hall\Line 2" }, cs.Select(p => (string)p.Element("value")));
         }
 
         [Fact]

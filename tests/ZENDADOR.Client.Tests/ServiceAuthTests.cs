@@ -12,11 +12,11 @@ namespace ZENDADOR.Client.Tests
         [Fact]
         public void StaleTokenIsClearedBy401AndTheNextGetSignsInAgain()
         {
-            using (var secured = new StandIn("clientA", "s3cret"))
+            using (var secured = new StandIn("clientA", "s3+cr&t"))
             {
                 var storage = new ZendadorClientTokenStorage();
                 storage.Set("stale", "stale");
-                var auth = new ZendadorClientAuth(secured.IdentityServer, "clientA", "s3cret", storage: storage);
+                var auth = new ZendadorClientAuth(secured.IdentityServer, "clientA", "s3+cr&t", storage: storage);
 
                 var failure = Assert.Throws<ZENDADORException>(() => new TeamInfoClient(secured.BaseUrl, "1", 0, auth).Get());
                 Assert.Contains("401", failure.ToString());

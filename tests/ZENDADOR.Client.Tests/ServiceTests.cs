@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using ZENDADOR.Abstract;
 using ZENDADOR.Abstract.Entities;
@@ -90,6 +92,14 @@ namespace ZENDADOR.Client.Tests
         }
 
         [Fact]
+        public void DepartmentOfOnePlaceGrouped()
+        {
+            var client = new DepartmentInfoClient(standIn.BaseUrl, new DataFilter(prodplaceIds: "2"), group: true);
+            Assert.Contains("?group=1&", client.URL);
+            Assert.Equal(27, client.Get().Data.Single().Department_Id);
+        }
+
+        [Fact]
         public void LiveStateOfOnePlace()
         {
             var status = new ProdPlaceStatusClient(standIn.BaseUrl, "2", true, 0).Get().Data.Single();
@@ -121,7 +131,16 @@ namespace ZENDADOR.Client.Tests
             var rows = new SettingsClient(standIn.BaseUrl, new List<int> { 4, 9 }).Get().Data;
             Assert.Equal(new[] { "ShowLogo", "ShiftLength" }, rows.Select(r => r.SubjectName));
             Assert.True(new BooleanSettingClient(standIn.BaseUrl, 4).Get().Data);
-            Assert.Equal(8f, new NumberSettingClient(standIn.BaseUrl, 9).Get().Data);
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Assert.Equal(7.5f, new NumberSettingClient(standIn.BaseUrl, 9).Get().Data);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             Assert.Equal("Hello", new TextSettingClient(standIn.BaseUrl, 12).Get().Data);
         }
 
@@ -136,7 +155,7 @@ namespace ZENDADOR.Client.Tests
 
         class MachineNames : ProcClient<List<string>>
         {
-            public MachineNames(string baseUrl) : base(baseUrl, "spMachines", new[] { new SqlParameter("@site", 1) }) { }
+            public MachineNames(string baseUrl, params SqlParameter[] input) : base(baseUrl, "spMachines", input) { }
 
             protected override List<string> Parse(DataSet set) => set.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["Name"]).ToList();
         }
@@ -144,7 +163,9 @@ namespace ZENDADOR.Client.Tests
         [Fact]
         public void StoredProcedureRowsAreParsed()
         {
-            Assert.Equal(new[] { "Press", "Lathe" }, new MachineNames(standIn.BaseUrl).Get().Data);
+            Assert.Equal(new[] { "Press", "Lathe" }, new MachineNames(standIn.BaseUrl, new SqlParameter("@site", 1)).Get().Data);
+            var noInput = Assert.Throws<ZENDADORException>(() => new MachineNames("http://127.0.0.1:" + StandIn.FreePort() + "/").Get("de-DE")).Body;
+            Assert.Equal("de-DE", (string)JObject.Parse(noInput)["input"][0]["value"]);
         }
 
         [Fact]

@@ -34,8 +34,8 @@ namespace ZENDADOR.Client.Articles
                 // members, so the braces are added here.
                 var requestBody = "{\"data\":" + ArticleArrayToString(data) + ",\"options\":{"+ArticleImportOptionsToString(options)+"}}";
 
-                // Turns each CRLF pair inside string values into the escaped sequence \r\n so the
-                // JSON stays valid. Only the two-character pair is rewritten.
+                // String values come escaped from FormatJsonString, line breaks included; a CRLF
+                // pair left anywhere else is turned into the escaped sequence \r\n.
                 return requestBody.Replace("\r\n","\\r\\n");
 
             }
@@ -254,14 +254,16 @@ namespace ZENDADOR.Client.Articles
 
         /// <summary>
         /// Backslashes are doubled before quotes are escaped. Reversing the order would double the
-        /// backslash added for each quote. Example: a"b\ -&gt; a\"b\\. Null and empty strings are
-        /// returned unchanged.
+        /// backslash added for each quote. Example: a"b\ -&gt; a\"b\\. Control characters other than
+        /// the tab, which the callers turn into a space, become \u escapes. Null and empty strings
+        /// are returned unchanged.
         /// </summary>
         private static string FormatJsonString(string line)
         {
             if (!string.IsNullOrEmpty(line))
             {
-                return line.Replace("\\", "\\\\").Replace("\"", "\\\"");
+                return System.Text.RegularExpressions.Regex.Replace(line.Replace("\\", "\\\\").Replace("\"", "\\\""),
+                    "[\u0000-\u0008\u000A-\u001F]", c => "\\u" + ((int)c.Value[0]).ToString("x4"));
             }
 
             return line;

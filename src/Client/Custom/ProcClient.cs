@@ -96,7 +96,7 @@ namespace ZENDADOR.Client.Custom
 
         string GetParameters()
         {
-            if (input == null || input.Length == 0)
+            if (!GetAllParams().Any())
             {
                 return string.Empty;
             }

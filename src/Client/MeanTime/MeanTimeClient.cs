@@ -35,7 +35,10 @@ namespace ZENDADOR.Client.MeanTime
             : this(baseUrl, new DataFilter(filter).ProdPlaceIds, new DataFilter(filter).ToString(), maxAge, auth)
         { }
 
-        public MeanTimeClient(string baseUrl)
+        /// <summary>
+        /// All places and the whole period, as an empty DataFilter gives them.
+        /// </summary>
+        public MeanTimeClient(string baseUrl) : this(baseUrl, new DataFilter())
         {
             this.baseUrl = baseUrl;
         }

@@ -191,7 +191,7 @@ namespace ZENDADOR.Client.ParameterBuilders
         /// </summary>
         private void AddParam(string name, string value)
         {
-            filterXML.Append(String.Format("<param><name>{0}</name><value>{1}</value></param>", name, value));
+            filterXML.Append(String.Format("<param><name>{0}</name><value>{1}</value></param>", name, System.Security.SecurityElement.Escape(value)));
         }
     }
 }

@@ -12,8 +12,8 @@ namespace ZENDADOR.Client.Settings
 		protected override float GetValue(SettingDTO setting)
 		{
 			float value;
-			// Parsed with the current culture's number format.
-			if (!float.TryParse(setting.Value, out value))
+			// Parsed with the invariant number format, so "7.5" reads the same in every culture.
+			if (!float.TryParse(setting.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
 				throw new InvalidCastException(string.Format("Can't convert {0} to float", setting.Value));
 			return value;
 		}

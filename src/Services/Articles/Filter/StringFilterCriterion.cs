@@ -24,7 +24,7 @@ namespace ZENDADOR.Services.Articles.Filter
         }
         public override string ToJSON()
         {
-            string ret = @"{""By"":""" + this.By.ToString() + @""",""Condition"":""" + this.Condition.ToString() + @""",""Value"":""" + this.Value.ToString() + @""",""Culture"":""" + (string.IsNullOrEmpty(this.Culture) ? string.Empty : this.Culture.ToString() ) + @"""}";
+            string ret = @"{""By"":""" + this.By.ToString() + @""",""Condition"":""" + this.Condition.ToString() + @""",""Value"":" + Newtonsoft.Json.JsonConvert.ToString(this.Value) + @",""Culture"":""" + (string.IsNullOrEmpty(this.Culture) ? string.Empty : this.Culture.ToString() ) + @"""}";
             return ret;
         }
         public override string SQL(string prefixTable = null)

@@ -33,7 +33,7 @@ namespace ZENDADOR.Services.Articles.FilterRaw
         {
             return @"{""By"":""" + this.By.ToString() +
                     @""",""Condition"":""" + this.Condition.ToString() +
-                    @""",""Value"":""" + (string.IsNullOrEmpty(this.Value) ? "null" : this.Value) + @"""" +
+                    @""",""Value"":" + (string.IsNullOrEmpty(this.Value) ? "null" : Newtonsoft.Json.JsonConvert.ToString(this.Value)) +
                     (string.IsNullOrEmpty(this.Culture) ? string.Empty : @",""Culture"":""" + this.Culture + @"""" ) + "}";
         }
 
@@ -74,7 +74,10 @@ namespace ZENDADOR.Services.Articles.FilterRaw
                 }
                 numberCriterion.Condition = Method;
                 decimal value;
-                decimal.TryParse(this.Value, System.Globalization.NumberStyles.Any, CultureInfo.InvariantCulture, out value);
+                if (!decimal.TryParse(this.Value, System.Globalization.NumberStyles.Any, CultureInfo.InvariantCulture, out value))
+                {
+                    return null;
+                }
                 numberCriterion.Value = value;
                 return numberCriterion;
             }

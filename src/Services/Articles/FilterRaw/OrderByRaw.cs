@@ -21,7 +21,7 @@ namespace ZENDADOR.Services.Articles.FilterRaw
 
         public string ToJSON()
         {
-            return @"{""By"":""" + this.By + @""",""Order"":""" + this.Order + @""",""Culture"":""" + (string.IsNullOrEmpty(this.Culture) ? string.Empty : this.Culture) + @"""}";
+            return @"{""By"":" + Newtonsoft.Json.JsonConvert.ToString(this.By ?? string.Empty) + @",""Order"":" + Newtonsoft.Json.JsonConvert.ToString(this.Order ?? string.Empty) + @",""Culture"":" + Newtonsoft.Json.JsonConvert.ToString(string.IsNullOrEmpty(this.Culture) ? string.Empty : this.Culture) + "}";
         }
         public SortingCriterion<ArticleField>  Get()
         {

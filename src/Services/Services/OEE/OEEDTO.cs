@@ -402,8 +402,8 @@ namespace ZENDADOR.Services.Services.OEE
         }
 
         /// <summary>
-        /// IEE is the last ordered member. New members should take a higher Order so the existing
-        /// sequence stays unchanged.
+        /// IEE and IEEGoal are the last ordered members. New members should take a higher Order so
+        /// the existing sequence stays unchanged.
         /// </summary>
         [DataMember(Order = 35)]
         [DataDictionaryTerm("IEE")]
@@ -413,7 +413,7 @@ namespace ZENDADOR.Services.Services.OEE
             protected set { this.iee = value; }
         }
 
-        [DataMember(Order = 10)]
+        [DataMember(Order = 36)]
         [Term("Always zero")]
         public float IEEGoal
         {

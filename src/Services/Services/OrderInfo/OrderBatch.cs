@@ -292,7 +292,7 @@ namespace ZENDADOR.Services.Services.OrderInfo
         }
 
         [DataMember(Order = 1)]
-        [ZENDADOR.Abstract.Attributes.DataDictionaryTerm("Change Over Time")]
+        [ZENDADOR.Abstract.Attributes.DataDictionaryTerm("Produced Amount OEE")]
         public float ProducedAmountOee
         {
             get { return producedAmountOee; }
@@ -308,7 +308,7 @@ namespace ZENDADOR.Services.Services.OrderInfo
         }
 
         [DataMember(Order = 1)]
-        [ZENDADOR.Abstract.Attributes.DataDictionaryTerm("Approved Amount")]
+        [ZENDADOR.Abstract.Attributes.DataDictionaryTerm("Approved Amount OEE")]
         public float ApprovedAmountOee
         {
             get { return approvedAmountOee; }

@@ -89,7 +89,7 @@ namespace ZENDADOR.Services.Services.OrderInfo {
         }
 
         [DataMember(Order = 1)]
-        [ZENDADOR.Abstract.Attributes.DatabaseField("Orders", "StartTime")]
+        [ZENDADOR.Abstract.Attributes.DatabaseField("OrderBatch", "StartTime")]
         public DateTime? StartTime
         {
             get { return orderBatchStartTime; }
@@ -97,7 +97,7 @@ namespace ZENDADOR.Services.Services.OrderInfo {
         }
 
         [DataMember(Order = 1)]
-        [ZENDADOR.Abstract.Attributes.DatabaseField("Orders", "EndTime")]
+        [ZENDADOR.Abstract.Attributes.DatabaseField("OrderBatch", "EndTime")]
         public DateTime? EndTime
         {
             get { return orderBatchEndTime; }

@@ -514,12 +514,8 @@ namespace ZENDADOR.Services.Services.OverallStatistics {
             protected set { this.puTimeStart = value; }
         }
 
-        /// <summary>
-        /// The property name and the dictionary term differ; anything that looks up members by term
-        /// will find both this and PUTimeStart.
-        /// </summary>
         [DataMember(Order = 1)]
-        [Term("PUTimeStart")]
+        [Term("PUTimeScrapped")]
         public float? PUTimeScrapped {
             get { return this.puTimeScrapped; }
             protected set { this.puTimeScrapped = value; }
@@ -541,10 +537,10 @@ namespace ZENDADOR.Services.Services.OverallStatistics {
 
         /// <summary>
         /// This is a non-nullable float, so an unset value serializes as 0 rather than being
-        /// omitted. It shares the term "AmountPerScrapUnit" with the string property above.
+        /// omitted.
         /// </summary>
         [DataMember(Order = 1)]
-        [Term("AmountPerScrapUnit")]
+        [Term("AmountPerScrapFactor")]
         public float AmountPerScrapFactor {
             get { return this.amountPerScrapFactor; }
             protected set { this.amountPerScrapFactor = value; }
@@ -564,12 +560,8 @@ namespace ZENDADOR.Services.Services.OverallStatistics {
             protected set { this.operation = value; }
         }
 
-        /// <summary>
-        /// Unit is labelled with the same term as AmountPerScrapUnit and AmountPerScrapFactor, so a
-        /// term-based lookup returns three members.
-        /// </summary>
         [DataMember(Order = 1)]
-        [Term("AmountPerScrapUnit")]
+        [Term("Unit")]
         public string Unit {
             get { return this.unit; }
             protected set { this.unit = value; }

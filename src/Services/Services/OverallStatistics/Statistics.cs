@@ -302,7 +302,7 @@ namespace ZENDADOR.Services.Services.OverallStatistics
         public double? TotalProducedAmountOEE { get => totalProducedAmountOEE; protected set => totalProducedAmountOEE = value; }
 
         [DataMember(Order = 1)]
-        [DataDictionaryTerm("Scrapped Amount")]
+        [DataDictionaryTerm("Scrapped Amount OEE")]
         public double? TotalScrappedAmountOEE { get => totalScrappedAmountOEE; protected set => totalScrappedAmountOEE = value; }
 
         [DataMember(Order = 1)]
@@ -531,7 +531,7 @@ namespace ZENDADOR.Services.Services.OverallStatistics
         public double? MachineGoalCycleTime { get => machineGoalCycleTime; protected set => machineGoalCycleTime = value; }
 
         [DataMember(Order = 1)]
-        [DataDictionaryTerm("Machine Goal Cycle Time")]
+        [DataDictionaryTerm("Machine Cycle Time")]
         public double? MachineCycleTimeInSeconds { get => machineCycleTimeInSeconds; protected set => machineCycleTimeInSeconds = value; }
 
         [DataMember(Order = 1)]
