@@ -24,7 +24,6 @@ namespace ZENDADOR.Services.Services.AmountGoal
             base(prodplaceId, impMachineId, maintSysExternalId, periodKeyId, zone)
 		{
 			this.amountGoal = amountGoal;
-			this.amountGoal = amountGoal;
 			this.approvedAmountGoal = approvedAmountGoal;
 			this.scrappedAmountGoal = scrappedAmountGoal;
 			this.oeeGoal = oeeGoal;
