@@ -24,8 +24,7 @@ namespace ZENDADOR.Services.Articles.Filter
         }
         public override string ToJSON()
         {
-            string ret = @"{""By"":""" + this.By.ToString() + @""",""Condition"":""" + this.Condition.ToString() + @""",""Value"":" + Newtonsoft.Json.JsonConvert.ToString(this.Value) + @",""Culture"":""" + (string.IsNullOrEmpty(this.Culture) ? string.Empty : this.Culture.ToString() ) + @"""}";
-            return ret;
+            return @"{""By"":""" + this.By.ToString() + @""",""Condition"":""" + this.Condition.ToString() + @""",""Value"":" + Newtonsoft.Json.JsonConvert.ToString(this.Value) + @",""Culture"":""" + (string.IsNullOrEmpty(this.Culture) ? string.Empty : this.Culture.ToString() ) + @"""}";
         }
         public override string SQL(string prefixTable = null)
         {
