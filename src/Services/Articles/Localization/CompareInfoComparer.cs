@@ -43,21 +43,15 @@ namespace ZENDADOR.Services.Articles.Localization
                 null,
                 new Type[] { typeof(string), typeof(CompareOptions), typeof(bool), typeof(long) },
                 null);
-            Func<string, CompareOptions, bool, long, int> f =
-                (Func<string, CompareOptions, bool, long, int>)Delegate
+            return (Func<string, CompareOptions, bool, long, int>)Delegate
                     .CreateDelegate(typeof(Func<string, CompareOptions, bool, long, int>), compareInfo, methodInfo);
-
-            return f;
         }
 
         private static Func<string, CompareOptions, bool, long, int> GetHashFunc(
             CompareInfo compareInfo, MethodInfo hashCodeMethod)
         {
-            Func<string, CompareOptions, bool, long, int> f =
-                (Func<string, CompareOptions, bool, long, int>)Delegate
+            return (Func<string, CompareOptions, bool, long, int>)Delegate
                     .CreateDelegate(typeof(Func<string, CompareOptions, bool, long, int>), compareInfo, hashCodeMethod);
-
-            return f;
         }
 
         private static MethodInfo GetHashCodeMethod(CompareInfo compareInfo)
