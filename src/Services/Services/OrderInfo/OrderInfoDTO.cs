@@ -86,7 +86,7 @@ namespace ZENDADOR.Services.Services.OrderInfo
         public DateTime? StartTime { get; set; }
 
         /// <summary>
-        /// No Order is set, so StartTime is written after all ordered members, not in its apparent
+        /// No Order is set, so StartTime is written before all ordered members, not in its apparent
         /// position before Order 13.
         /// </summary>
         [DataMember(Name = "StartTime")]

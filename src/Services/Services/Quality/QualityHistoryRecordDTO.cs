@@ -23,7 +23,7 @@ namespace ZENDADOR.Services.Services.Quality
 
 		/// <summary>
 		/// Orders 3, 7 and 8 leave gaps; the string period members have no Order and are written
-		/// after them.
+		/// before them.
 		/// </summary>
 		[DataMember(Order = 3)]
 		[DataDictionaryTerm("Quality")]

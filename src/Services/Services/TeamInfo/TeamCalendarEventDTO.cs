@@ -70,7 +70,7 @@ namespace ZENDADOR.Services.Services.TeamInfo
 		}
 		/// <summary>
 		/// Uses the base class string helpers, so the date format matches the other contracts; it
-		/// has no Order, so it is written after the ordered members.
+		/// has no Order, so it is written before the ordered members.
 		/// </summary>
 		[DataMember(Name = "StartTime")]
 		private String StartTimeForSerialization

@@ -6,7 +6,7 @@ namespace ZENDADOR.Services.Services.User
 {
     /// <summary>
     /// Data members are ordered 0 to 24; the Updated string member has no Order and is written
-    /// after them.
+    /// before them.
     /// </summary>
     [DataContract(Name = "UserInfo", Namespace = "http://schemas.datacontract.org/2004/07/ZENDADOR.Data")]
     public class UserInfoDTO

@@ -47,7 +47,7 @@ namespace ZENDADOR.Services.Services.Version
         public System.Guid ID { get; set; }
 
         /// <summary>
-        /// No Order, so Input and Output are written after the ordered members, alphabetically.
+        /// No Order, so Input and Output are written before the ordered members, alphabetically.
         /// </summary>
         [DataMember]
         public List<string> Input { get; set; }
