@@ -83,15 +83,15 @@ namespace ZENDADOR.Services.Articles.FilterRaw
             }
             else if (criterion is BooleanFilterCriterionArticle)
             {
-                BooleanFilterCriterionArticle boolCritrion = new BooleanFilterCriterionArticle();
-                boolCritrion.By = By;
+                BooleanFilterCriterionArticle boolCriterion = new BooleanFilterCriterionArticle();
+                boolCriterion.By = By;
                 BooleanFilterMethod Method;
                 if (!System.Enum.TryParse<BooleanFilterMethod>(this.Condition, out Method))
                 {
                     return null;
                 }
-                boolCritrion.Condition = Method;
-                return boolCritrion;
+                boolCriterion.Condition = Method;
+                return boolCriterion;
             }
             return null;
         }
