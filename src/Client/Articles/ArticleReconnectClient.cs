@@ -72,8 +72,7 @@ namespace ZENDADOR.Client.Articles
             // A null or empty array leaves the JSON array empty; null elements are written as
             // null.
             if (a == null || a.Length == 0) return "";
-            string algval = string.Join(",", a.Select(x => x == null ? "null" : JsonString(x)));
-            return algval;
+            return string.Join(",", a.Select(x => x == null ? "null" : JsonString(x)));
         }
 
         private static string JsonString(string value)

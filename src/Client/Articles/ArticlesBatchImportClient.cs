@@ -65,9 +65,7 @@ namespace ZENDADOR.Client.Articles
            var allowduplicates    = "\"allowDuplicates\":"+AllowDuplicatesPropertyValueToString(options);
            var updateSentOsConnectionsOnly    = "\"updateSentOSConnectionsOnly\":"+UpdateSentOSConnectionsOnlyPropertyValueToString(options);
 
-           var assembled = String.Join(",",new [] {ignoreOsAttributes,exactFields, allowduplicates, updateSentOsConnectionsOnly});
-
-           return assembled;
+           return String.Join(",",new [] {ignoreOsAttributes,exactFields, allowduplicates, updateSentOsConnectionsOnly});
         }
 
         /// <summary>
@@ -187,8 +185,7 @@ namespace ZENDADOR.Client.Articles
         {
             if (a == null || a.Length == 0) return "";
 
-            var array = String.Join(",", a.Select(x => x == null ? "null" : "\"" + FormatJsonString(x) + "\""));
-            return array;
+            return String.Join(",", a.Select(x => x == null ? "null" : "\"" + FormatJsonString(x) + "\""));
         }
 
         /// <summary>
