@@ -26,8 +26,7 @@ namespace ZENDADOR.Client
 
 		public override ServiceResponse<List<DtTypeGroupDto>> Get()
 		{
-			var r = client.Get(CultureName);
-			return Map(r);
+			return Map(client.Get(CultureName));
 		}
 
 		/// <summary>

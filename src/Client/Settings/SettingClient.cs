@@ -57,8 +57,7 @@ namespace ZENDADOR.Client.Settings
 			}
 			catch (InvalidCastException ex)
 			{
-				var msg = ex.Message;
-				return new ServiceResponse<T>(null, new ResponseInfo(start, DateTime.Now, (long)(DateTime.Now - start).TotalMilliseconds, false, msg, false));
+				return new ServiceResponse<T>(null, new ResponseInfo(start, DateTime.Now, (long)(DateTime.Now - start).TotalMilliseconds, false, ex.Message, false));
 			}			
 		}
 
