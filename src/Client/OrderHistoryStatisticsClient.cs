@@ -11,7 +11,7 @@ namespace ZENDADOR.Client
     public class OrderHistoryStatisticsClient : ZENDADORClientBase<List<OrderHistoryStatistics>>
     {
         private readonly string fields;
-        private readonly PeriodGrouping grouing;
+        private readonly PeriodGrouping grouping;
 
         public OrderHistoryStatisticsClient(string baseUrl, DataFilter filter, PeriodGrouping grouing = null,
             IEnumerable<OrderStatisticsField> awaitedFields = null, int maxAge = 0, IAuth auth = null) : base(baseUrl, auth)
@@ -19,7 +19,7 @@ namespace ZENDADOR.Client
             var actualFilter = new DataFilter(filter);
             // The new PeriodGrouping is never null, so the null check in AddQueryStringParameters
             // always passes for instances built by this constructor.
-            this.grouing = new PeriodGrouping(grouing);
+            this.grouping = new PeriodGrouping(grouing);
 
             Parameters.Add("prodplaceIds", actualFilter.ProdPlaceIds);
             Parameters.Add("period", actualFilter.ToString());
@@ -41,7 +41,7 @@ namespace ZENDADOR.Client
 
             // Fixed-length grouping in whole seconds, so 3600 gives one-hour periods.
             // startTimeOfFirstPeriod may be null and is passed through unchanged.
-            grouing = new PeriodGrouping(PeriodType.Second, startTimeOfFirstPeriod, null, groupingPeriodSeconds);
+            grouping = new PeriodGrouping(PeriodType.Second, startTimeOfFirstPeriod, null, groupingPeriodSeconds);
         }
 
         public OrderHistoryStatisticsClient(string baseUrl, string prodplaceIds, ZENDADORPeriod period, int groupingPeriodSeconds,
@@ -60,7 +60,7 @@ namespace ZENDADOR.Client
 
             fields = AwaitedFieldsToString(awaitedFields);
 
-            grouing = new PeriodGrouping(PeriodType.Second, startTimeOfFirstPeriod, null, groupingPeriodSeconds);
+            grouping = new PeriodGrouping(PeriodType.Second, startTimeOfFirstPeriod, null, groupingPeriodSeconds);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace ZENDADOR.Client
 
             // The int cast gives the whole-second count that the other constructors take as
             // groupingPeriodSeconds.
-            grouing = new PeriodGrouping(PeriodType.Second, startTimeOfFirstPeriod, null, (int) groupingPeriod.TotalSeconds);
+            grouping = new PeriodGrouping(PeriodType.Second, startTimeOfFirstPeriod, null, (int) groupingPeriod.TotalSeconds);
         }
 
         protected override string UriTemplate => @"/OrderHistoryStatistics_Get/{prodplaceIds}/{period}/{format}/{maxAge}";
@@ -91,9 +91,9 @@ namespace ZENDADOR.Client
             // fields is always sent, with the value "all" when no fields were requested.
             QueryString.Add("fields", fields);
 
-            if (grouing != null)
+            if (grouping != null)
             {
-                QueryString.Add(grouing.ToNameValueCollection());
+                QueryString.Add(grouping.ToNameValueCollection());
             }
         }
 
