@@ -50,7 +50,7 @@ namespace ZENDADOR.Client
         /// <param name="period">период статистики</param>
         /// <param name="groupingPeriodSeconds">группировать периоды по (секунды)</param>
         /// <param name="maxAge">свежетсь кэша входных данных, мс</param>
-        public OrderTeamHistoryStatisticsClient(string baseUrl, string prodplaceIds, ZENDADORPeriod period, int groupingPeriodSeconds, int maxAge = 0, IAuth auth = null) : this(baseUrl, prodplaceIds, period.ToString(), groupingPeriodSeconds, maxAge, (IEnumerable<OrderStatisticsField>)null, auth) {}
+        public OrderTeamHistoryStatisticsClient(string baseUrl, string prodplaceIds, ZENDADORPeriod period, int groupingPeriodSeconds, int maxAge = 0, IAuth auth = null) : this(baseUrl, prodplaceIds, period.ToString(), groupingPeriodSeconds, maxAge, null, auth) {}
 
         /// <summary>
         /// filter must not be null. Only its ProdPlaceIds and ToString text are used, both in the

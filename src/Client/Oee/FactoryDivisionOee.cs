@@ -52,11 +52,10 @@ namespace ZENDADOR.Client.Oee
         /// </summary>
         public FactoryDivision DivisionType 
         {
-            // The division type travels in periodKeyId, cast to int and then to the enum; this
-            // throws if periodKeyId has no value.
+            // The division type travels in periodKeyId; this throws if periodKeyId has no value.
             get
             {
-                return (FactoryDivision)(int)periodKeyId.Value;
+                return (FactoryDivision)periodKeyId.Value;
             }
         }
         

@@ -36,7 +36,7 @@ namespace ZENDADOR.Client.Oee
             get
             {
                 // Throws if periodKeyId has no value.
-                return (FactoryDivision)(int)periodKeyId.Value;
+                return (FactoryDivision)periodKeyId.Value;
             }
         }
 
