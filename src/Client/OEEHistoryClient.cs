@@ -49,10 +49,6 @@ namespace ZENDADOR.Client
         /// <param name="maxAge">свежесть кэша входных данных, мс</param>
         public OEEHistoryClient(string baseUrl, string prodplaceIds, ZENDADORPeriod period, int groupingPeriodSeconds, int maxResultCount, int maxAge = 0, IAuth auth = null) : this(baseUrl, prodplaceIds, period.ToString(), groupingPeriodSeconds, maxResultCount, maxAge, auth) {}
 
-        /// <summary>
-        /// The $ prefix with doubled braces yields single literal braces, so the template equals
-        /// the plain string. Dropping the $ without undoing the doubling would leave {{...}} in it.
-        /// </summary>
-        protected override string UriTemplate => $"/OEEHistory_Get/{{prodplaceIds}}/{{period}}/{{groupingPeriodSeconds}}/{{maxResultCount}}/{{format}}/{{maxAge}}";
+        protected override string UriTemplate => @"/OEEHistory_Get/{prodplaceIds}/{period}/{groupingPeriodSeconds}/{maxResultCount}/{format}/{maxAge}";
     }
 }
