@@ -26,7 +26,7 @@ namespace ZENDADOR.Client
             : this(baseUrl, prodplaceIds, period.ToString(), maxAge, auth) { }
 
 		public ChangeOverTimeClient(String baseUrl, DataFilter filter, Int32 maxAge = 0, bool group = false, IAuth auth = null)
-			: this(baseUrl, new DataFilter(filter).ProdPlaceIds, new DataFilter(filter).Period.ToString(), maxAge, auth)
+			: this(baseUrl, new DataFilter(filter).ProdPlaceIds, new DataFilter(filter).Period, maxAge, auth)
 		{
 			this.group = group;
 		}

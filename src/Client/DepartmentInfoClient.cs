@@ -12,7 +12,7 @@ namespace ZENDADOR.Client
         protected DepartmentInfoClient() { }
         
         public DepartmentInfoClient(String baseUrl, DataFilter filter, Int32 maxAge = 0, Boolean group = false, IAuth auth = null)
-            : this(baseUrl, filter.ProdPlaceIds.ToString(), maxAge, group, auth) { }
+            : this(baseUrl, filter.ProdPlaceIds, maxAge, group, auth) { }
 
         public DepartmentInfoClient(String baseUrl, String prodplaceIds, Int32 maxAge, Boolean group, IAuth auth = null)
             : base(baseUrl, auth)

@@ -31,7 +31,7 @@ namespace ZENDADOR.Client
         /// The filter must not be null; its operator station ids and period fill the path.
         /// </summary>
         public LastUsedArticlesClient(string baseUrl, DataFilter filter, int? count, int maxAge = 0, IAuth auth = null)
-            : this(baseUrl, filter.OperatorStationIds, filter.Period.ToString(), count, maxAge, auth)
+            : this(baseUrl, filter.OperatorStationIds, filter.Period, count, maxAge, auth)
         {
         }
 

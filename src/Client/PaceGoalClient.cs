@@ -33,7 +33,7 @@ namespace ZENDADOR.Client
         /// </summary>
         public PaceGoalClient(string baseUrl, DataFilter filter,
             int maxAge = 0, IAuth auth = null) :
-            this(baseUrl, filter.ProdPlaceIds, filter.Period.ToString(), maxAge, auth)
+            this(baseUrl, filter.ProdPlaceIds, filter.Period, maxAge, auth)
         {
         }
         protected override string UriTemplate

@@ -29,7 +29,7 @@ namespace ZENDADOR.Client
         /// </summary>
         public SpeedClient(string baseUrl, DataFilter filter,
             int lifeTime = 0, IAuth auth = null) :
-            this(baseUrl, filter.ProdPlaceIds, filter.Period.ToString(), lifeTime, auth)
+            this(baseUrl, filter.ProdPlaceIds, filter.Period, lifeTime, auth)
         {
         }
 

@@ -38,7 +38,7 @@ namespace ZENDADOR.Client
 		/// </summary>
 		public SpeedHistoryClient(string baseUrl, DataFilter filter, int groupingPeriodSeconds, int maxResultCount,
 			int maxAge = 0, IAuth auth = null)
-			: this(baseUrl, filter.ProdPlaceIds, filter.Period.ToString(), groupingPeriodSeconds, maxResultCount, maxAge, auth)
+			: this(baseUrl, filter.ProdPlaceIds, filter.Period, groupingPeriodSeconds, maxResultCount, maxAge, auth)
 		{ }
 
 		protected override string UriTemplate => "/SpeedHistory_Get/{prodplaceIds}/{period}/{groupingPeriodSeconds}/{maxResultCount}/{format}/{maxAge}";

@@ -18,7 +18,7 @@ namespace ZENDADOR.Client
 		/// come from filter.ProdPlaceIds.
 		/// </summary>
 		public TeamCalendarClient(string baseUrl, DataFilter filter, int maxAge = 0, IAuth auth = null)
-			: this(baseUrl, filter.ProdPlaceIds.ToString(), filter.ToString(), maxAge, auth) { }
+			: this(baseUrl, filter.ProdPlaceIds, filter.ToString(), maxAge, auth) { }
 
 		public TeamCalendarClient(string baseUrl, string prodplaceIds, string period, int maxAge, IAuth auth = null) : base(baseUrl, auth)
 		{

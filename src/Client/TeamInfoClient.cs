@@ -17,7 +17,7 @@ namespace ZENDADOR.Client
 		/// Only ProdPlaceIds is read from the filter.
 		/// </summary>
 		public TeamInfoClient(string baseUrl, DataFilter filter, int maxAge = 0, IAuth auth = null)
-			: this(baseUrl, filter.ProdPlaceIds.ToString(), maxAge, auth) { }
+			: this(baseUrl, filter.ProdPlaceIds, maxAge, auth) { }
 
 		public TeamInfoClient(string baseUrl, string prodplaceIds, int maxAge, IAuth auth = null) : base(baseUrl, auth)
 		{

@@ -30,7 +30,7 @@ namespace ZENDADOR.Client
 		/// Only ProdPlaceIds and Period are taken from the filter, and lifeTime defaults to 0.
 		/// </summary>
 		public TimeOverheadClient(string baseUrl, DataFilter filter, int lifeTime = 0, IAuth auth = null)
-			: this(baseUrl, filter.ProdPlaceIds, filter.Period.ToString(), lifeTime, auth)
+			: this(baseUrl, filter.ProdPlaceIds, filter.Period, lifeTime, auth)
 		{ }
 
 		protected override string UriTemplate => "/TimeOverhead_Get/{prodplaceIds}/{period}/{format}/{lifeTime}";

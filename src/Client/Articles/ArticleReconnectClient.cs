@@ -56,7 +56,7 @@ namespace ZENDADOR.Client.Articles
                  ",\"AmountPerPulseStart\":" + (attributes.AmountPerPulseStart.HasValue ? attributes.AmountPerPulseStart.Value.ToString(CultureInfo.InvariantCulture) : "null") +
                  ",\"AmountPerPulseEnd\":" + (attributes.AmountPerPulseEnd.HasValue ? attributes.AmountPerPulseEnd.Value.ToString(CultureInfo.InvariantCulture) : "null") +
                  ",\"ScrappedAmountPerPulse\":" + (attributes.ScrappedAmountPerPulse.HasValue ? attributes.ScrappedAmountPerPulse.Value.ToString(CultureInfo.InvariantCulture) : "null") +
-                 ",\"ScrappedAmountUnitName\":" + (attributes.ScrappedAmountUnitName == null ? "null" : JsonString(attributes.ScrappedAmountUnitName.ToString())) +
+                 ",\"ScrappedAmountUnitName\":" + (attributes.ScrappedAmountUnitName == null ? "null" : JsonString(attributes.ScrappedAmountUnitName)) +
                  ",\"MaterialCostPerUnit\":" + (attributes.MaterialCostPerUnit.HasValue ? attributes.MaterialCostPerUnit.Value.ToString(CultureInfo.InvariantCulture) : "null") +
                  ",\"CS\":[" + StringArrayToJson(attributes.CS) + "]" +
                  ",\"Document\":null}";

@@ -8,9 +8,9 @@ namespace ZENDADOR.Client.OperatorTask
         protected TaskOverdueStatusClient() { }
 
         /// <summary>
-        /// filter and its ProdPlaceIds must be non-null; the ids are passed in their string form.
+        /// filter must be non-null; only its ProdPlaceIds is used.
         /// </summary>
-        public TaskOverdueStatusClient(string baseUrl, DataFilter filter, int maxAge = 0, Zendador.Client.Auth.IAuth auth = null) : this(baseUrl, filter.ProdPlaceIds.ToString(), maxAge, auth) { }
+        public TaskOverdueStatusClient(string baseUrl, DataFilter filter, int maxAge = 0, Zendador.Client.Auth.IAuth auth = null) : this(baseUrl, filter.ProdPlaceIds, maxAge, auth) { }
 
         public TaskOverdueStatusClient(string baseUrl, string prodplaceIds, int maxAge, Zendador.Client.Auth.IAuth auth = null) : base(baseUrl, auth)
         {
