@@ -12,8 +12,8 @@ using ZENDADOR.Client.OperatorTask;
 namespace ZENDADOR.Client.Tests
 {
     /// <summary>
-    /// Amounts, mean times, operator tasks, logbook notes, factory structure and reference data
-    /// (issue 6), against the rows of stubs/ZendadorService/data.json.
+    /// Amounts, mean times, operator tasks, logbook notes, factory structure and reference data,
+    /// against the rows of stubs/ZendadorService/data.json.
     /// </summary>
     [Collection("StandIn")]
     public class AmountsAndFactoryStructureTests
