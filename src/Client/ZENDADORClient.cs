@@ -378,7 +378,7 @@ namespace ZENDADOR.Client {
 			// A value over 260 characters moves to the query under "_" plus the key, with "&"
 			// escaped as "%26". The path segment then holds that name. A 300-character
 			// prodplaceIds yields the segment "_prodplaceIds". An empty value becomes "_".
-			if(parValue.Length > 260) {
+			if(parValue.Length > Constants.URLParameterMaxLength) {
 				parValue = "_" + parameter.Key;
 				QueryString.Add(parValue, parameter.Value.Replace("&", System.Uri.EscapeDataString("&")));
 			}
