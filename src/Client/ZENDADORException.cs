@@ -108,13 +108,13 @@ namespace ZENDADOR.Client
         public override string ToString()
         {
             // Every missing field prints "-" so the log layout stays fixed.
-            string asc = "";
+            string text = "";
             const string nc = "-";
             try
             {
                 // Placeholder {0} receives Environment.NewLine but the template does not use it;
                 // numbering starts at {1}.
-                asc = string.Format(@"
+                text = string.Format(@"
                     ZENDADOR Client version:         {1}
                     Stack trace:                {2}
                     Message:                    {3}
@@ -146,7 +146,7 @@ namespace ZENDADOR.Client
 
                                      (string.IsNullOrEmpty(this.CultureName)) ? nc : CultureName,
 
-                                     (string.IsNullOrEmpty(this.Body)) ? "-" : Body,
+                                     (string.IsNullOrEmpty(this.Body)) ? nc : Body,
 
                                      (new ModuleVersion() == DBVersion) ? nc : this.DBVersion.ToString(),
 
@@ -161,21 +161,21 @@ namespace ZENDADOR.Client
                                      (!this.ServiceVersion.HasValue) ? nc : this.ServiceVersion.ToString()
                                  );
             }
-            catch (Exception exg)
+            catch (Exception formatException)
             {
                 // ToString must never throw from logging code; if formatting fails, the formatting
                 // error text is returned instead, and "Unknown exception" as the last fallback.
                 try
                 {
-                    asc = exg.ToString();
+                    text = formatException.ToString();
                 }
                 catch
                 {
-                    asc = "Unknown exception";
+                    text = "Unknown exception";
                 }
             }
 
-            return asc;
+            return text;
         }
         #endregion
 
