@@ -104,10 +104,10 @@ namespace ZENDADOR.Client
                 return;
 
             // Skips the six characters of "cross|".
-            var array = lowercase.Substring(6);
+            var pairs = lowercase.Substring(6);
             // Pairs may be split by "&" or its encoded form "%26". Only text before the second "="
             // is kept as the value, and a repeated key makes ToDictionary throw.
-            var parameters = array.Split(new[] { "&", "%26" }, StringSplitOptions.RemoveEmptyEntries)
+            var parameters = pairs.Split(new[] { "&", "%26" }, StringSplitOptions.RemoveEmptyEntries)
                 .Where(x => x.Contains("="))
                 .Select(m => m.Split('='))
                 .ToDictionary(k => k[0], v => v[1]);
