@@ -76,11 +76,11 @@ namespace ZENDADOR.Client
             return $"Cross|{string.Join("&", new[] {CrossOrders(orderIds), CrossArticles(articleIds), CrossTeams(teamIds), CrossPeriods(periods)}.Where(x => !string.IsNullOrEmpty(x)))}";
         }
 
-        private static string CrossIds(string periodName, int[] ids)
+        private static string CrossIds(string name, int[] ids)
         {
             if (ids != null && ids.Length > 0)
             {
-                return string.Format("{0}={1}", periodName, string.Join(",", ids));
+                return string.Format("{0}={1}", name, string.Join(",", ids));
             }
 
             return string.Empty;
