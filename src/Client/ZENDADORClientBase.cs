@@ -248,8 +248,8 @@ namespace ZENDADOR.Client
 				var response = tokenClient.PostAsync(TokenEndPoint, stringContent).Result;
 				var content = response.Content.ReadAsStringAsync().Result;
 
-				JavaScriptSerializer serializer2 = new JavaScriptSerializer();
-				dynamic tokenHashMap = serializer2.Deserialize(content, typeof(object)); ;
+				JavaScriptSerializer serializer = new JavaScriptSerializer();
+				dynamic tokenHashMap = serializer.Deserialize(content, typeof(object)); ;
 
 				// Indexing the deserialized dictionary throws when the reply has no
 				// "access_token", for example an error reply; that exception is logged and
@@ -263,14 +263,14 @@ namespace ZENDADOR.Client
 				throw exc;
 			}
 		}
-		private string GetTokenEndPoint(string identityUrl, HttpClient client1)
+		private string GetTokenEndPoint(string identityUrl, HttpClient client)
 		{
 			try
 			{
 				System.String discoveryUrlSuffix = "/.well-known/openid-configuration";
 				// The discovery path is appended directly, so identityUrl must not end with '/' or
 				// the URL gets a double slash.
-				var discoveryResponse = client1.GetAsync(identityUrl + discoveryUrlSuffix).Result;
+				var discoveryResponse = client.GetAsync(identityUrl + discoveryUrlSuffix).Result;
 				if (!discoveryResponse.IsSuccessStatusCode)
 				{
 					throw new Exception("Failed to get Discovery document from url " + identityUrl + discoveryUrlSuffix);
@@ -490,8 +490,8 @@ namespace ZENDADOR.Client
 			string str_result = new StreamReader(res.GetResponseStream()).ReadToEnd();
 			res.Close(); // frees the connection: unclosed replies left the third POST to a host waiting
 			MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(str_result));
-			DataContractJsonSerializer obj = new DataContractJsonSerializer(typeof(ServiceResponse<T>));
-			ServiceResponse<T> oResp = (ServiceResponse<T>)obj.ReadObject(ms);
+			DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(ServiceResponse<T>));
+			ServiceResponse<T> oResp = (ServiceResponse<T>)serializer.ReadObject(ms);
 
 			if (oResp != null && this.LocalTime)
 			{
@@ -589,18 +589,18 @@ namespace ZENDADOR.Client
 						webClient.Headers.Add(HttpRequestHeader.Authorization, string.Format("Bearer {0}", auth.Storage.AccessToken));
 					
 					byte[] result;
-					string SA =string.Empty;
+					string requestStart =string.Empty;
 					try
 					{
 						this.Logger.Error(String.Format("[38229] UTC: {0} Api (GET) call starting from ZENDADOR.Client {1} Webclient timeout: {2}", DateTime.UtcNow, URL, webClient.Timeout));
-						SA = DateTime.UtcNow.ToLongTimeString();
+						requestStart = DateTime.UtcNow.ToLongTimeString();
 						result = webClient.DownloadData(URL);
-						this.Logger.Error(String.Format("[38229] UTC: {0} Api (GET) response received in ZENDADOR.Client {1} Webclient timeout: {2} Request started at: {3}", DateTime.UtcNow, URL, webClient.Timeout, SA));
+						this.Logger.Error(String.Format("[38229] UTC: {0} Api (GET) response received in ZENDADOR.Client {1} Webclient timeout: {2} Request started at: {3}", DateTime.UtcNow, URL, webClient.Timeout, requestStart));
 
 					}
 					catch (Exception exc1)
 					{
-						this.Logger.Error(String.Format("[38229] UTC: {0} Received exception from Ocelot/ZendadorCore for url: {1} Request started at: {2} Exception: {3}", DateTime.UtcNow, URL, SA, exc1));
+						this.Logger.Error(String.Format("[38229] UTC: {0} Received exception from Ocelot/ZendadorCore for url: {1} Request started at: {2} Exception: {3}", DateTime.UtcNow, URL, requestStart, exc1));
 						// Wraps the error in a plain Exception, so the outer catch's WebException
 						// test never matches; only the "401" text in the message triggers a token
 						// reset.
@@ -609,7 +609,7 @@ namespace ZENDADOR.Client
 
 					this.ServiceResponseRaw = UTFConvert(result);
 
-					this.Logger.Error(String.Format("[38229] UTC: {0} Api (GET) returning response from ZENDADOR.Client {1} Request started at: {2} Webclient timeout: {3}", DateTime.UtcNow, URL, SA, webClient.Timeout));
+					this.Logger.Error(String.Format("[38229] UTC: {0} Api (GET) returning response from ZENDADOR.Client {1} Request started at: {2} Webclient timeout: {3}", DateTime.UtcNow, URL, requestStart, webClient.Timeout));
 					return this.StringToTypedResponse(this.ServiceResponseRaw);
 				}
 				catch (Exception exc)
