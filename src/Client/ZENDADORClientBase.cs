@@ -232,30 +232,26 @@ namespace ZENDADOR.Client
 		{
 			try
 			{
-				System.String TokenEndPoint = tokenEndpoint;
-
 				// Values are URL-encoded, so an id, secret or scope may hold '&', '=' or '+'.
 				System.String postBody = "grant_type=client_credentials&client_id=" + WebUtility.UrlEncode(tokenAuth.Credentials.Id) +
 				"&client_secret=" + WebUtility.UrlEncode(tokenAuth.Credentials.Secret) + "&scope=" + WebUtility.UrlEncode(tokenAuth.Credentials.Scope);
 
-				System.Net.Http.StringContent stringContent = new System.Net.Http.StringContent(postBody.ToString(),
+				System.Net.Http.StringContent stringContent = new System.Net.Http.StringContent(postBody,
 					System.Text.Encoding.UTF8, "application/x-www-form-urlencoded");
 				// Adds to the HttpClient's default headers, so a second call on the same client
 				// would add the header again.
 				tokenClient.DefaultRequestHeaders.Add("cache-control", "no-cache");
 
-				System.String accessToken = string.Empty;
-				var response = tokenClient.PostAsync(TokenEndPoint, stringContent).Result;
+				var response = tokenClient.PostAsync(tokenEndpoint, stringContent).Result;
 				var content = response.Content.ReadAsStringAsync().Result;
 
 				JavaScriptSerializer serializer = new JavaScriptSerializer();
-				dynamic tokenHashMap = serializer.Deserialize(content, typeof(object)); ;
+				dynamic tokenHashMap = serializer.Deserialize(content, typeof(object));
 
 				// Indexing the deserialized dictionary throws when the reply has no
 				// "access_token", for example an error reply; that exception is logged and
 				// rethrown.
-				accessToken = Convert.ToString(tokenHashMap["access_token"]);
-				return accessToken;
+				return Convert.ToString(tokenHashMap["access_token"]);
 			}
 			catch (Exception exc)
 			{
@@ -281,9 +277,7 @@ namespace ZENDADOR.Client
 					JavaScriptSerializer serializer = new JavaScriptSerializer();
 					dynamic hashMap = serializer.Deserialize(content, typeof(object));
 
-					string tokenEndPoint = Convert.ToString(hashMap["token_endpoint"]);
-
-					return tokenEndPoint;
+					return Convert.ToString(hashMap["token_endpoint"]);
 				}
 			}
 			catch (Exception exc)
