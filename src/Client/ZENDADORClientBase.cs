@@ -123,8 +123,7 @@ namespace ZENDADOR.Client
 					Type nullableType = type.GetGenericArguments()[0];
 					if (nullableType.IsGenericType) //generic Nullable<List<T>> like scenario
 					{
-						Type nullableSubType = nullableType.GetGenericArguments()[0];						
-						return nullableSubType;
+						return nullableType.GetGenericArguments()[0];
 					}
 					else
 					{
@@ -538,8 +537,7 @@ namespace ZENDADOR.Client
 			DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(ServiceResponse<T>));
 			// Encoded as UTF-16 (Encoding.Unicode); DataContractJsonSerializer detects the
 			// encoding from the bytes, so this must match the string form and not the wire bytes.
-			ServiceResponse<T> sResp = (ServiceResponse<T>)serializer.ReadObject(new MemoryStream(Encoding.Unicode.GetBytes(str)));
-			return sResp;
+			return (ServiceResponse<T>)serializer.ReadObject(new MemoryStream(Encoding.Unicode.GetBytes(str)));
 		}
 
 		public virtual void GetAsync()
@@ -652,7 +650,7 @@ namespace ZENDADOR.Client
 				GetCompleted += delegate (object sender, GetCompletedEventArgs<ServiceResponse<T>> args, Exception exception)
 				{
 					// args is null on failure, and stays null for this subscriber too.
-					value(sender, args == null ? null : new GetCompletedEventArgs<Response>(args.Result), exception); ;
+					value(sender, args == null ? null : new GetCompletedEventArgs<Response>(args.Result), exception);
 				};
 			}
 			remove
@@ -669,9 +667,7 @@ namespace ZENDADOR.Client
 			// finished.
 			using (ZendadorWebClient awc = new ZendadorWebClient(URL))
 			{
-				Task<ServiceResponse<T>> task = awc.DownloadObject<ServiceResponse<T>>();
-			
-				return task;
+				return awc.DownloadObject<ServiceResponse<T>>();
 			}
 		}
 
