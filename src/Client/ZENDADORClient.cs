@@ -167,8 +167,7 @@ namespace ZENDADOR.Client {
 					}
 				}
 
-				string result = "{" + string.Join(",", parameters) + "}";
-				return result;
+				return "{" + string.Join(",", parameters) + "}";
 			}
 		}
 		protected System.Collections.Specialized.NameValueCollection QueryString { get; set; }
@@ -356,9 +355,7 @@ namespace ZENDADOR.Client {
 			if(userCheckData == null)
 				return false;
 
-			bool checkingPassed = userCheckData.CheckingPassed;
-
-			return checkingPassed;
+			return userCheckData.CheckingPassed;
 		}
 
 		protected void ResolveBaseUrl(string baseUrl) {

@@ -29,16 +29,14 @@ namespace ZENDADOR.Client.Extensions
         {
             Type t = Type.GetType(typeName);
             // The type needs a public parameterless constructor.
-            object o = Activator.CreateInstance(t);
-            return o;
+            return Activator.CreateInstance(t);
         }
 
         public static object GetProperty(string typeName, string propertyName, BindingFlags flags, object target = null)
         {
             Type t = Type.GetType(typeName);
             PropertyInfo pi = t.GetProperty(propertyName, flags);
-            object o = pi.GetValue(target, null);
-            return o;
+            return pi.GetValue(target, null);
         }
     }
 }
