@@ -36,7 +36,7 @@ namespace ZENDADOR.Client {
 		/// Static, so one version response is shared by every client in the process. Once a fetch
 		/// succeeds it is never refreshed.
 		/// </summary>
-		private static ZENDADORVersionDTO ZENDADORVeresionResponse;
+		private static ZENDADORVersionDTO ZENDADORVersionResponse;
 
 		private static ModuleVersion dbVersion;
 		private static ModuleVersion zendadorVersion;
@@ -64,8 +64,8 @@ namespace ZENDADOR.Client {
 		}
 
 		#region Log Properties
-		protected ModuleVersion DBVersionSafe => ZENDADORVeresionResponse == null ? new ModuleVersion() : ZENDADORVeresionResponse.DBVersion;
-		protected ModuleVersion ZENDADORVersionSafe => ZENDADORVeresionResponse == null ? new ModuleVersion() : ZENDADORVeresionResponse.CurrentVersion;
+		protected ModuleVersion DBVersionSafe => ZENDADORVersionResponse == null ? new ModuleVersion() : ZENDADORVersionResponse.DBVersion;
+		protected ModuleVersion ZENDADORVersionSafe => ZENDADORVersionResponse == null ? new ModuleVersion() : ZENDADORVersionResponse.CurrentVersion;
 
 		/// <summary>
 		/// Falls back to an empty list when Parameters is null, as it is after the parameterless
@@ -117,9 +117,9 @@ namespace ZENDADOR.Client {
 			}
 		}
 
-		protected string ConnectionInfoSafe => ZENDADORVeresionResponse == null
+		protected string ConnectionInfoSafe => ZENDADORVersionResponse == null
 					? null
-					: $"Name: {ZENDADORVeresionResponse.ConnectionStringName}, ConnectionString: {ZENDADORVeresionResponse.ConnectionString}, DBName: {ZENDADORVeresionResponse.DBName}";
+					: $"Name: {ZENDADORVersionResponse.ConnectionStringName}, ConnectionString: {ZENDADORVersionResponse.ConnectionString}, DBName: {ZENDADORVersionResponse.DBName}";
 
 		#endregion
 		protected DateTime ExecutionStartTime { get; set; }
@@ -312,28 +312,28 @@ namespace ZENDADOR.Client {
 		private ModuleVersion GetDBVersion() {
 			// A single fetch fills both versions. On failure the method returns null and the
 			// shared response stays null, so the next call tries again.
-			if(ZENDADORVeresionResponse != null)
-				return ZENDADORVeresionResponse.DBVersion;
+			if(ZENDADORVersionResponse != null)
+				return ZENDADORVersionResponse.DBVersion;
 
 			var versionClient = new ZENDADORVersionClient(this.BaseUrl);
 			try {
 				var versionServiceResponse = versionClient.Get();
-				ZENDADORVeresionResponse = versionServiceResponse.Data;
-				return ZENDADORVeresionResponse.DBVersion;
+				ZENDADORVersionResponse = versionServiceResponse.Data;
+				return ZENDADORVersionResponse.DBVersion;
 			} catch(Exception) {
 				return null;
 			}
 		}
 
 		private ModuleVersion GetZENDADORVersion() {
-			if(ZENDADORVeresionResponse != null)
-				return ZENDADORVeresionResponse.CurrentVersion;
+			if(ZENDADORVersionResponse != null)
+				return ZENDADORVersionResponse.CurrentVersion;
 
 			var versionClient = new ZENDADORVersionClient(this.BaseUrl);
 			try {
 				var versionServiceResponse = versionClient.Get();
-				ZENDADORVeresionResponse = versionServiceResponse.Data;
-				return ZENDADORVeresionResponse.CurrentVersion;
+				ZENDADORVersionResponse = versionServiceResponse.Data;
+				return ZENDADORVersionResponse.CurrentVersion;
 			} catch(Exception) {
 				return null;
 			}
@@ -384,11 +384,11 @@ namespace ZENDADOR.Client {
 
 		// -------------------------
 		private Guid GetServiceVersionByName() {
-			if(ZENDADORVeresionResponse == null)
+			if(ZENDADORVersionResponse == null)
 				return Guid.Empty;
 
 			string serviceName = GetServiceName();
-			foreach(var service in ZENDADORVeresionResponse.Services) {
+			foreach(var service in ZENDADORVersionResponse.Services) {
 				if(string.Equals(service.Name, serviceName, StringComparison.InvariantCultureIgnoreCase))
 					return service.ID;
 			}

@@ -182,7 +182,7 @@ namespace ZENDADOR.Client
 			}
 		}
 
-		private void AllowTsl()
+		private void AllowTls()
 		{
 			System.Net.ServicePointManager.Expect100Continue = true;
 			System.Net.ServicePointManager.DefaultConnectionLimit = 100;
