@@ -40,7 +40,7 @@ namespace ZENDADOR.Client.Tests
         // on the port. The body must pass the strict JSON reader of System.Runtime.Serialization.
         static JObject PostedBody(Func<string, ZENDADORClient> client, Action<ZENDADORClient> post)
         {
-            var ex = Assert.Throws<ZENDADORException>(() => post(client("http://127.0.0.1:" + StandIn.FreePort() + "/")));
+            var ex = Assert.Throws<ZENDADORException>(() => post(client(StandIn.ClosedUrl())));
             XElement.Load(JsonReaderWriterFactory.CreateJsonReader(Encoding.UTF8.GetBytes(ex.Body), XmlDictionaryReaderQuotas.Max));
             return JObject.Parse(ex.Body);
         }

@@ -61,7 +61,7 @@ namespace ZENDADOR.Client.Tests
 
     public class RequestTextTests
     {
-        const string ClosedPort = "http://127.0.0.1:9/";
+        static readonly string ClosedPort = StandIn.ClosedUrl();
 
         [Fact]
         public void DowntimeFilterXmlLeavesOutWhatIsNotSet()

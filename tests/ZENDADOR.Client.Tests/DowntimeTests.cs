@@ -16,14 +16,14 @@ namespace ZENDADOR.Client.Tests
 {
     public class DowntimeRequestTests
     {
-        const string ClosedPort = "http://127.0.0.1:9/";
+        static readonly string ClosedPort = StandIn.ClosedUrl();
 
         [Fact]
         public void DetailedOccasionsSendTheFilterXmlAndTheDivisionInTheQuery()
         {
             var builder = new DTODetailedFilterBuilder(10, null, 5, null, false, null, null, 0, null, null, null, null, null, null, null, true);
             var url = new DowntimeOccasionDetailedClient(ClosedPort, "1,2", ZENDADORPeriod.Today, 0, builder).URL;
-            Assert.Matches("^http://127\\.0\\.0\\.1:9/ZENDADORService\\.svc/DTODetailed_Get/1,2/Today/JSON/0\\?filter="
+            Assert.Matches("^" + Regex.Escape(ClosedPort) + "ZENDADORService\\.svc/DTODetailed_Get/1,2/Today/JSON/0\\?filter="
                 + Regex.Escape(builder.Build()) + "&skipOrderInfo=1&cli=[0-9a-f]{8}$", url);
             builder.SkipOrderInfo = false;
             Assert.DoesNotContain("skipOrderInfo", new DowntimeOccasionDetailedClient(ClosedPort, "1,2", "Today", 0, builder).URL);

@@ -62,7 +62,7 @@ namespace ZENDADOR.Client.Tests
         [Fact]
         public void AFailedGetAsyncReachesAnIASLClientSubscriber()
         {
-            IASLClient client = new TeamInfoClient("http://127.0.0.1:" + StandIn.FreePort() + "/", "1", 0);
+            IASLClient client = new TeamInfoClient(StandIn.ClosedUrl(), "1", 0);
             GetCompletedEventArgs<Response> args = null;
             Exception error = null;
             var done = new ManualResetEventSlim();

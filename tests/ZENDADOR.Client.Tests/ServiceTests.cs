@@ -164,7 +164,7 @@ namespace ZENDADOR.Client.Tests
         public void StoredProcedureRowsAreParsed()
         {
             Assert.Equal(new[] { "Press", "Lathe" }, new MachineNames(standIn.BaseUrl, new SqlParameter("@site", 1)).Get().Data);
-            var noInput = Assert.Throws<ZENDADORException>(() => new MachineNames("http://127.0.0.1:" + StandIn.FreePort() + "/").Get("de-DE")).Body;
+            var noInput = Assert.Throws<ZENDADORException>(() => new MachineNames(StandIn.ClosedUrl()).Get("de-DE")).Body;
             Assert.Equal("de-DE", (string)JObject.Parse(noInput)["input"][0]["value"]);
         }
 

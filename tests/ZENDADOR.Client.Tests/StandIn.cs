@@ -46,6 +46,11 @@ namespace ZENDADOR.Client.Tests
             return port;
         }
 
+        /// <summary>
+        /// A loopback base URL that nothing answers on, for requests that are meant to fail.
+        /// </summary>
+        internal static string ClosedUrl() => "http://127.0.0.1:" + FreePort() + "/";
+
         public string BaseUrl { get; }
 
         public string IdentityServer { get; }
