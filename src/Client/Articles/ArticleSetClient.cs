@@ -24,12 +24,11 @@ namespace ZENDADOR.Client.Articles
         protected override string UriTemplate => "/Article_Set";
 
         /// <summary>
-        /// {"data":{...},"options":{"ignoreOSAttributes":false}}, with tabs and CRLF pairs treated
-        /// as ArticlesBatchImportClient treats them. The article must not be null.
+        /// {"data":{...},"options":{"ignoreOSAttributes":false}}, with tabs turned into spaces as
+        /// ArticlesBatchImportClient does. The article must not be null.
         /// </summary>
         protected override string RequestBody =>
-            ("{\"data\":" + ArticlesBatchImportClient.ArticleToString(article).Replace("\t", " ")
-                + ",\"options\":{\"ignoreOSAttributes\":" + (ignoreOSAttributes ? "true" : "false") + "}}")
-            .Replace("\r\n", "\\r\\n");
+            "{\"data\":" + ArticlesBatchImportClient.ArticleToString(article).Replace("\t", " ")
+                + ",\"options\":{\"ignoreOSAttributes\":" + (ignoreOSAttributes ? "true" : "false") + "}}";
     }
 }
